@@ -1,0 +1,394 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+
+namespace Combinations
+{
+	public partial class Combinations : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Fills both load-combination tables for the selected CombinationsCode and
+		/// SeismicProvisions, then returns early. The service table gets rows 1 to 13 and the
+		/// factored table gets rows 1 to 12; each row holds one factor per load type (D, L, LR, S,
+		/// W, E), and an empty string means that load is not part of that row. Any code string
+		/// other than the four built-in names falls through to the custom branch at the end. A
+		/// misspelled or renamed code string therefore unlocks the tables instead of raising an
+		/// error.
+		/// </summary>
+		public void Populate()  // fills output textboxes
+		{
+			// The radio buttons mirror F1, so the live-load choice shown always matches the factor
+			// written into the factored L cells below. Only the exact string "0.5" selects the
+			// second button; every other value, including "0.50" or an empty string, selects the
+			// first.
+			if (F1 == "0.5")
+			{
+				radioButton_LL1.Checked = false;
+				radioButton_LL2.Checked = true;
+			}
+			else
+			{
+				radioButton_LL1.Checked = true;
+				radioButton_LL2.Checked = false;
+			}
+
+			// Every built-in branch follows the same order: show the live-load radio buttons, hide
+			// save and retrieve, lock both tables, reset the colours, write every cell, then
+			// return. A new built-in code needs all of these steps, or the previous code's layout
+			// and values stay on screen.
+			if (CombinationsCode == "ASCE 7-05")
+			{
+				radioButton_LL1.Visible = true;
+				radioButton_LL2.Visible = true;
+
+				// The built-in factors are fixed, so saving and retrieving are hidden. The custom
+				// branch at the end is the only place that shows these buttons again.
+				button_Save.Visible = button_Save2.Visible = button_Retrieve.Visible = button_Retrieve2.Visible = false;
+				// Disabling the panels locks every textbox inside them, so the user cannot edit
+				// the built-in factors.
+				tableLayoutPanel_Service.Enabled = false;
+				tableLayoutPanel_Factored.Enabled = false;
+
+				// These six lines set the colour back to white on rows 5 to 13 of D, L, LR, S and
+				// W and on rows 1 to 13 of E. This undoes any colouring that a custom layout may
+				// have left on these cells. Cells outside these ranges are not reset here.
+				this.textBox_5D.BackColor = textBox_6D.BackColor = textBox_7D.BackColor = textBox_8D.BackColor = textBox_9D.BackColor = textBox_10D.BackColor = textBox_11D.BackColor = textBox_12D.BackColor = textBox_13D.BackColor = Color.White;
+				this.textBox_5L.BackColor = textBox_6L.BackColor = textBox_7L.BackColor = textBox_8L.BackColor = textBox_9L.BackColor = textBox_10L.BackColor = textBox_11L.BackColor = textBox_12L.BackColor = textBox_13L.BackColor = Color.White;
+				this.textBox_5LR.BackColor = textBox_6LR.BackColor = textBox_7LR.BackColor = textBox_8LR.BackColor = textBox_9LR.BackColor = textBox_10LR.BackColor = textBox_11LR.BackColor = textBox_12LR.BackColor = textBox_13LR.BackColor = Color.White;
+				this.textBox_5S.BackColor = textBox_6S.BackColor = textBox_7S.BackColor = textBox_8S.BackColor = textBox_9S.BackColor = textBox_10S.BackColor = textBox_11S.BackColor = textBox_12S.BackColor = textBox_13S.BackColor = Color.White;
+				this.textBox_5W.BackColor = textBox_6W.BackColor = textBox_7W.BackColor = textBox_8W.BackColor = textBox_9W.BackColor = textBox_10W.BackColor = textBox_11W.BackColor = textBox_12W.BackColor = textBox_13W.BackColor = Color.White;
+				this.textBox_1E.BackColor = textBox_2E.BackColor = textBox_3E.BackColor = textBox_4E.BackColor = textBox_5E.BackColor = textBox_6E.BackColor = textBox_7E.BackColor = textBox_8E.BackColor = textBox_9E.BackColor = textBox_10E.BackColor = textBox_11E.BackColor = textBox_12E.BackColor = textBox_13E.BackColor = Color.White;
+
+				// Every cell in every row is assigned, including the empty ones. Values left over
+				// from the previous code or from custom input must not survive a switch, so an
+				// empty cell has to be written as "" rather than skipped.
+				textBox_1D.Text = "1.0"; textBox_1L.Text = "1.0"; textBox_1LR.Text = ""; textBox_1S.Text = ""; textBox_1W.Text = ""; textBox_1E.Text = "";
+				textBox_2D.Text = "1.0"; textBox_2L.Text = ""; textBox_2LR.Text = "1.0"; textBox_2S.Text = ""; textBox_2W.Text = ""; textBox_2E.Text = "";
+				textBox_3D.Text = "1.0"; textBox_3L.Text = ""; textBox_3LR.Text = ""; textBox_3S.Text = "1.0"; textBox_3W.Text = ""; textBox_3E.Text = "";
+				textBox_4D.Text = "1.0"; textBox_4L.Text = "0.75"; textBox_4LR.Text = "0.75"; textBox_4S.Text = ""; textBox_4W.Text = ""; textBox_4E.Text = "";
+				textBox_5D.Text = "1.0"; textBox_5L.Text = "0.75"; textBox_5LR.Text = ""; textBox_5S.Text = "0.75"; textBox_5W.Text = ""; textBox_5E.Text = "";
+				textBox_6D.Text = "1.0"; textBox_6L.Text = ""; textBox_6LR.Text = ""; textBox_6S.Text = ""; textBox_6W.Text = "1.0"; textBox_6E.Text = "";
+				// SeismicProvisions is compared only with "n". Any other value, including null or
+				// an empty string, takes the branch with the Sds and Ωo terms. The dead-load
+				// factor and the E factor then become text formulas instead of plain numbers, so
+				// anything that reads these cells must accept that text.
+				if (SeismicProvisions == "n")
+				{
+					textBox_7D.Text = "1.0"; textBox_7L.Text = ""; textBox_7LR.Text = ""; textBox_7S.Text = ""; textBox_7W.Text = "";  textBox_7E.Text = "0.7";
+				}
+				else
+				{
+					// The dead-load term moves in step with the seismic factor. Here E is 0.7 and
+					// the dead-load addition is 0.14Sds, which is 0.7 × 0.2Sds.
+					textBox_7D.Text = "1.0+0.14Sds"; textBox_7L.Text = ""; textBox_7LR.Text = ""; textBox_7S.Text = ""; textBox_7W.Text = "";  textBox_7E.Text = "0.7Ωo";
+				}
+				textBox_8D.Text = "1.0"; textBox_8L.Text = "0.75"; textBox_8LR.Text = "0.75"; textBox_8S.Text = ""; textBox_8W.Text = "0.75"; textBox_8E.Text = "";
+				textBox_9D.Text = "1.0"; textBox_9L.Text = "0.75"; textBox_9LR.Text = ""; textBox_9S.Text = "0.75"; textBox_9W.Text = "0.75"; textBox_9E.Text = "";	
+				if (SeismicProvisions == "n")
+				{
+					// Rows 10 and 11 use three quarters of the row 7 seismic factor: 0.75 × 0.7 =
+					// 0.525 on E, and 0.75 × 0.14 = 0.105 on the Sds term.
+					textBox_10D.Text = "1.0"; textBox_10L.Text = "0.75"; textBox_10LR.Text = "0.75"; textBox_10S.Text = ""; textBox_10W.Text = "";  textBox_10E.Text = "0.525";
+					textBox_11D.Text = "1.0"; textBox_11L.Text = "0.75"; textBox_11LR.Text = ""; textBox_11S.Text = "0.75"; textBox_11W.Text = "";  textBox_11E.Text = "0.525";
+				}
+				else
+				{
+					textBox_10D.Text = "1.0+0.105Sds"; textBox_10L.Text = "0.75"; textBox_10LR.Text = "0.75"; textBox_10S.Text = ""; textBox_10W.Text = "";  textBox_10E.Text = "0.525Ωo";
+					textBox_11D.Text = "1.0+0.105Sds"; textBox_11L.Text = "0.75"; textBox_11LR.Text = ""; textBox_11S.Text = "0.75"; textBox_11W.Text = "";  textBox_11E.Text = "0.525Ωo";
+				}
+				// Rows 12 and 13 use 0.6D with no gravity live loads. When seismic provisions
+				// apply, row 13 subtracts 0.14Sds where row 7 adds it.
+				textBox_12D.Text = "0.6"; textBox_12L.Text = ""; textBox_12LR.Text = ""; textBox_12S.Text = ""; textBox_12W.Text = "1.0"; textBox_12E.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_13D.Text = "0.6"; textBox_13L.Text = ""; textBox_13LR.Text = ""; textBox_13S.Text = ""; textBox_13W.Text = ""; textBox_13E.Text = "0.7";
+				}
+				else
+				{
+					textBox_13D.Text = "0.6-0.14Sds"; textBox_13L.Text = ""; textBox_13LR.Text = ""; textBox_13S.Text = ""; textBox_13W.Text = ""; textBox_13E.Text = "0.7Ωo";
+				}
+
+				// The factored table in this branch uses rows 1 to 12. Each row is still written
+				// in full so that nothing from a previous code is left behind.
+				textBox_1D_Factored.Text = "1.4"; textBox_1L_Factored.Text = ""; textBox_1LR_Factored.Text = ""; textBox_1S_Factored.Text = ""; textBox_1W_Factored.Text = "";  textBox_1E_Factored.Text = "";
+				textBox_2D_Factored.Text = "1.2"; textBox_2L_Factored.Text = "1.6"; textBox_2LR_Factored.Text = "0.5"; textBox_2S_Factored.Text = ""; textBox_2W_Factored.Text = "";  textBox_2E_Factored.Text = "";
+				textBox_3D_Factored.Text = "1.2"; textBox_3L_Factored.Text = "1.6"; textBox_3LR_Factored.Text = ""; textBox_3S_Factored.Text = "0.5"; textBox_3W_Factored.Text = "";  textBox_3E_Factored.Text = "";
+				// The factored live-load cells in rows 4, 5, 8, 9 and 10 take F1 directly. This is
+				// the only live-load factor the radio buttons can change; the live-load factor in
+				// rows 2 and 3 stays fixed at 1.6.
+				textBox_4D_Factored.Text = "1.2"; textBox_4L_Factored.Text = F1; textBox_4LR_Factored.Text = "1.6"; textBox_4S_Factored.Text = ""; textBox_4W_Factored.Text = "";  textBox_4E_Factored.Text = "";
+				textBox_5D_Factored.Text = "1.2"; textBox_5L_Factored.Text = F1; textBox_5LR_Factored.Text = ""; textBox_5S_Factored.Text = "1.6"; textBox_5W_Factored.Text = "";  textBox_5E_Factored.Text = "";
+				textBox_6D_Factored.Text = "1.2"; textBox_6L_Factored.Text = ""; textBox_6LR_Factored.Text = "1.6"; textBox_6S_Factored.Text = ""; textBox_6W_Factored.Text = "0.8";  textBox_6E_Factored.Text = "";
+				textBox_7D_Factored.Text = "1.2"; textBox_7L_Factored.Text = ""; textBox_7LR_Factored.Text = ""; textBox_7S_Factored.Text = "1.6"; textBox_7W_Factored.Text = "0.8";  textBox_7E_Factored.Text = "";
+				textBox_8D_Factored.Text = "1.2"; textBox_8L_Factored.Text = F1; textBox_8LR_Factored.Text = "0.5"; textBox_8S_Factored.Text = ""; textBox_8W_Factored.Text = "1.6";  textBox_8E_Factored.Text = "";
+				textBox_9D_Factored.Text = "1.2"; textBox_9L_Factored.Text = F1; textBox_9LR_Factored.Text = ""; textBox_9S_Factored.Text = "0.5"; textBox_9W_Factored.Text = "1.6";  textBox_9E_Factored.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_10D_Factored.Text = "1.2"; textBox_10L_Factored.Text = F1; textBox_10LR_Factored.Text = ""; textBox_10S_Factored.Text = "0.2"; textBox_10W_Factored.Text = "";  textBox_10E_Factored.Text = "1.0";
+				}
+				else
+				{
+					// Only this branch builds the seismic factor from Rho, printed with one
+					// decimal, so a Rho of 1.3 gives "1.3Ωo". The ASCE 7-10/16 and ASCE 7-22
+					// branches write a fixed "1.0Ωo" instead.
+					textBox_10D_Factored.Text = "1.2+0.2Sds"; textBox_10L_Factored.Text = F1; textBox_10LR_Factored.Text = ""; textBox_10S_Factored.Text = "0.2"; textBox_10W_Factored.Text = "";  textBox_10E_Factored.Text = Rho.ToString("F1") + "Ωo";
+				}
+				textBox_11D_Factored.Text = "0.9"; textBox_11L_Factored.Text = ""; textBox_11LR_Factored.Text = ""; textBox_11S_Factored.Text = ""; textBox_11W_Factored.Text = "1.6";  textBox_11E_Factored.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_12D_Factored.Text = "0.9"; textBox_12L_Factored.Text = ""; textBox_12LR_Factored.Text = ""; textBox_12S_Factored.Text = ""; textBox_12W_Factored.Text = ""; textBox_12E_Factored.Text = "1.0";
+				}
+				else
+				{
+					// The factored uplift row subtracts 0.2Sds, mirroring the 1.2+0.2Sds used in
+					// row 10.
+					textBox_12D_Factored.Text = "0.9-0.2Sds"; textBox_12L_Factored.Text = ""; textBox_12LR_Factored.Text = ""; textBox_12S_Factored.Text = ""; textBox_12W_Factored.Text = ""; textBox_12E_Factored.Text = Rho.ToString("F1") + "Ωo";
+				}
+				// The early return keeps the code from reaching the custom branch, which would
+				// unlock the tables and call UpdateInput over the values just written.
+				return;
+			}
+
+			// This branch has the same layout as ASCE 7-05. The differences are the wind factors
+			// (0.6W for service, 1.0W for strength), service row 13 being empty, and the factored
+			// seismic cell being a fixed "1.0Ωo".
+			if (CombinationsCode == "ASCE 7-10/16")
+            {
+				radioButton_LL1.Visible = true;
+				radioButton_LL2.Visible = true;
+
+				button_Save.Visible = button_Save2.Visible = button_Retrieve.Visible = button_Retrieve2.Visible = false;
+				tableLayoutPanel_Service.Enabled = false;
+				tableLayoutPanel_Factored.Enabled = false;
+
+				this.textBox_5D.BackColor = textBox_6D.BackColor = textBox_7D.BackColor = textBox_8D.BackColor = textBox_9D.BackColor = textBox_10D.BackColor = textBox_11D.BackColor = textBox_12D.BackColor = textBox_13D.BackColor = Color.White;
+				this.textBox_5L.BackColor = textBox_6L.BackColor = textBox_7L.BackColor = textBox_8L.BackColor = textBox_9L.BackColor = textBox_10L.BackColor = textBox_11L.BackColor = textBox_12L.BackColor = textBox_13L.BackColor = Color.White;
+				this.textBox_5LR.BackColor = textBox_6LR.BackColor = textBox_7LR.BackColor = textBox_8LR.BackColor = textBox_9LR.BackColor = textBox_10LR.BackColor = textBox_11LR.BackColor = textBox_12LR.BackColor = textBox_13LR.BackColor = Color.White;
+				this.textBox_5S.BackColor = textBox_6S.BackColor = textBox_7S.BackColor = textBox_8S.BackColor = textBox_9S.BackColor = textBox_10S.BackColor = textBox_11S.BackColor = textBox_12S.BackColor = textBox_13S.BackColor = Color.White;
+				this.textBox_5W.BackColor = textBox_6W.BackColor = textBox_7W.BackColor = textBox_8W.BackColor = textBox_9W.BackColor = textBox_10W.BackColor = textBox_11W.BackColor = textBox_12W.BackColor = textBox_13W.BackColor = Color.White;
+				this.textBox_1E.BackColor = textBox_2E.BackColor = textBox_3E.BackColor = textBox_4E.BackColor = textBox_5E.BackColor = textBox_6E.BackColor = textBox_7E.BackColor = textBox_8E.BackColor = textBox_9E.BackColor = textBox_10E.BackColor = textBox_11E.BackColor = textBox_12E.BackColor = textBox_13E.BackColor = Color.White;
+
+				textBox_1D.Text = "1.0"; textBox_1L.Text = "1.0"; textBox_1LR.Text = ""; textBox_1S.Text = ""; textBox_1W.Text = ""; textBox_1E.Text = "";
+				textBox_2D.Text = "1.0"; textBox_2L.Text = ""; textBox_2LR.Text = "1.0"; textBox_2S.Text = ""; textBox_2W.Text = ""; textBox_2E.Text = "";
+				textBox_3D.Text = "1.0"; textBox_3L.Text = ""; textBox_3LR.Text = ""; textBox_3S.Text = "1.0"; textBox_3W.Text = ""; textBox_3E.Text = "";
+				textBox_4D.Text = "1.0"; textBox_4L.Text = "0.75"; textBox_4LR.Text = "0.75"; textBox_4S.Text = ""; textBox_4W.Text = ""; textBox_4E.Text = "";
+				textBox_5D.Text = "1.0"; textBox_5L.Text = "0.75"; textBox_5LR.Text = ""; textBox_5S.Text = "0.75"; textBox_5W.Text = ""; textBox_5E.Text = "";
+				// Wind on service rows 6, 8 and 9 is 0.6 times the older factors: 0.6 × 1.0 = 0.6
+				// and 0.6 × 0.75 = 0.45.
+				textBox_6D.Text = "1.0"; textBox_6L.Text = ""; textBox_6LR.Text = ""; textBox_6S.Text = ""; textBox_6W.Text = "0.6"; textBox_6E.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_7D.Text = "1.0"; textBox_7L.Text = ""; textBox_7LR.Text = ""; textBox_7S.Text = ""; textBox_7W.Text = ""; textBox_7E.Text = "0.7";
+				}
+				else
+				{
+					textBox_7D.Text = "1.0+0.14Sds"; textBox_7L.Text = ""; textBox_7LR.Text = ""; textBox_7S.Text = ""; textBox_7W.Text = ""; textBox_7E.Text = "0.7Ωo";
+				}
+				textBox_8D.Text = "1.0"; textBox_8L.Text = "0.75"; textBox_8LR.Text = "0.75"; textBox_8S.Text = ""; textBox_8W.Text = "0.45"; textBox_8E.Text = "";
+				textBox_9D.Text = "1.0"; textBox_9L.Text = "0.75"; textBox_9LR.Text = ""; textBox_9S.Text = "0.75"; textBox_9W.Text = "0.45"; textBox_9E.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					// Unlike ASCE 7-05, there is no row 10 variant with roof live load here. The
+					// row 11 slot is used for the 0.6D + 0.6W case.
+					textBox_10D.Text = "1.0"; textBox_10L.Text = "0.75"; textBox_10LR.Text = ""; textBox_10S.Text = "0.75"; textBox_10W.Text = ""; textBox_10E.Text = "0.525";
+				}
+				else
+				{
+					textBox_10D.Text = "1.0+0.105Sds"; textBox_10L.Text = "0.75"; textBox_10LR.Text = ""; textBox_10S.Text = "0.75"; textBox_10W.Text = ""; textBox_10E.Text = "0.525Ωo";
+				}
+				textBox_11D.Text = "0.6"; textBox_11L.Text = ""; textBox_11LR.Text = ""; textBox_11S.Text = ""; textBox_11W.Text = "0.6"; textBox_11E.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_12D.Text = "0.6"; textBox_12L.Text = ""; textBox_12LR.Text = ""; textBox_12S.Text = ""; textBox_12W.Text = ""; textBox_12E.Text = "0.7";
+				}
+				else
+				{
+					textBox_12D.Text = "0.6-0.14Sds"; textBox_12L.Text = ""; textBox_12LR.Text = ""; textBox_12S.Text = ""; textBox_12W.Text = ""; textBox_12E.Text = "0.7Ωo";
+				}
+				// Service row 13 is not used by this code, so it is blanked explicitly so that it
+				// does not keep ASCE 7-05 or custom values.
+				textBox_13D.Text = ""; textBox_13L.Text = ""; textBox_13LR.Text = ""; textBox_13S.Text = ""; textBox_13W.Text = ""; textBox_13E.Text = "";
+
+				textBox_1D_Factored.Text = "1.4"; textBox_1L_Factored.Text = ""; textBox_1LR_Factored.Text = ""; textBox_1S_Factored.Text = ""; textBox_1W_Factored.Text = "";  textBox_1E_Factored.Text = "";
+				textBox_2D_Factored.Text = "1.2"; textBox_2L_Factored.Text = "1.6"; textBox_2LR_Factored.Text = "0.5"; textBox_2S_Factored.Text = ""; textBox_2W_Factored.Text = "";  textBox_2E_Factored.Text = "";
+				textBox_3D_Factored.Text = "1.2"; textBox_3L_Factored.Text = "1.6"; textBox_3LR_Factored.Text = ""; textBox_3S_Factored.Text = "0.5"; textBox_3W_Factored.Text = "";  textBox_3E_Factored.Text = "";
+				textBox_4D_Factored.Text = "1.2"; textBox_4L_Factored.Text = F1; textBox_4LR_Factored.Text = "1.6"; textBox_4S_Factored.Text = ""; textBox_4W_Factored.Text = "";  textBox_4E_Factored.Text = "";
+				textBox_5D_Factored.Text = "1.2"; textBox_5L_Factored.Text = F1; textBox_5LR_Factored.Text = ""; textBox_5S_Factored.Text = "1.6"; textBox_5W_Factored.Text = "";  textBox_5E_Factored.Text = "";
+				textBox_6D_Factored.Text = "1.2"; textBox_6L_Factored.Text = ""; textBox_6LR_Factored.Text = "1.6"; textBox_6S_Factored.Text = ""; textBox_6W_Factored.Text = "0.5";  textBox_6E_Factored.Text = "";
+				textBox_7D_Factored.Text = "1.2"; textBox_7L_Factored.Text = ""; textBox_7LR_Factored.Text = ""; textBox_7S_Factored.Text = "1.6"; textBox_7W_Factored.Text = "0.5";  textBox_7E_Factored.Text = "";
+				textBox_8D_Factored.Text = "1.2"; textBox_8L_Factored.Text = F1; textBox_8LR_Factored.Text = "0.5"; textBox_8S_Factored.Text = ""; textBox_8W_Factored.Text = "1.0";  textBox_8E_Factored.Text = "";
+				textBox_9D_Factored.Text = "1.2"; textBox_9L_Factored.Text = F1; textBox_9LR_Factored.Text = ""; textBox_9S_Factored.Text = "0.5"; textBox_9W_Factored.Text = "1.0";  textBox_9E_Factored.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_10D_Factored.Text = "1.2"; textBox_10L_Factored.Text = F1; textBox_10LR_Factored.Text = ""; textBox_10S_Factored.Text = "0.2"; textBox_10W_Factored.Text = "";  textBox_10E_Factored.Text = "1.0";
+				}
+				else
+				{
+					textBox_10D_Factored.Text = "1.2+0.2Sds"; textBox_10L_Factored.Text = F1; textBox_10LR_Factored.Text = ""; textBox_10S_Factored.Text = "0.2"; textBox_10W_Factored.Text = "";  textBox_10E_Factored.Text = "1.0Ωo";
+				}
+				// Row 11 is the wind uplift case, 0.9D + 1.0W.
+				textBox_11D_Factored.Text = "0.9"; textBox_11L_Factored.Text = ""; textBox_11LR_Factored.Text = ""; textBox_11S_Factored.Text = ""; textBox_11W_Factored.Text = "1.0";  textBox_11E_Factored.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_12D_Factored.Text = "0.9"; textBox_12L_Factored.Text = ""; textBox_12LR_Factored.Text = ""; textBox_12S_Factored.Text = ""; textBox_12W_Factored.Text = "";  textBox_12E_Factored.Text = "1.0";
+				}
+				else
+				{
+					textBox_12D_Factored.Text = "0.9-0.2Sds"; textBox_12L_Factored.Text = ""; textBox_12LR_Factored.Text = ""; textBox_12S_Factored.Text = ""; textBox_12W_Factored.Text = "";  textBox_12E_Factored.Text = "1.0Ωo";
+				}
+				return;
+			}
+
+			// This branch has the same structure as ASCE 7-10/16, with lower snow factors in both
+			// tables.
+			if (CombinationsCode == "ASCE 7-22")
+			{
+				radioButton_LL1.Visible = true;
+				radioButton_LL2.Visible = true;
+
+				button_Save.Visible = button_Save2.Visible = button_Retrieve.Visible = button_Retrieve2.Visible = false;
+				tableLayoutPanel_Service.Enabled = false;
+				tableLayoutPanel_Factored.Enabled = false;
+
+				this.textBox_5D.BackColor = textBox_6D.BackColor = textBox_7D.BackColor = textBox_8D.BackColor = textBox_9D.BackColor = textBox_10D.BackColor = textBox_11D.BackColor = textBox_12D.BackColor = textBox_13D.BackColor = Color.White;
+				this.textBox_5L.BackColor = textBox_6L.BackColor = textBox_7L.BackColor = textBox_8L.BackColor = textBox_9L.BackColor = textBox_10L.BackColor = textBox_11L.BackColor = textBox_12L.BackColor = textBox_13L.BackColor = Color.White;
+				this.textBox_5LR.BackColor = textBox_6LR.BackColor = textBox_7LR.BackColor = textBox_8LR.BackColor = textBox_9LR.BackColor = textBox_10LR.BackColor = textBox_11LR.BackColor = textBox_12LR.BackColor = textBox_13LR.BackColor = Color.White;
+				this.textBox_5S.BackColor = textBox_6S.BackColor = textBox_7S.BackColor = textBox_8S.BackColor = textBox_9S.BackColor = textBox_10S.BackColor = textBox_11S.BackColor = textBox_12S.BackColor = textBox_13S.BackColor = Color.White;
+				this.textBox_5W.BackColor = textBox_6W.BackColor = textBox_7W.BackColor = textBox_8W.BackColor = textBox_9W.BackColor = textBox_10W.BackColor = textBox_11W.BackColor = textBox_12W.BackColor = textBox_13W.BackColor = Color.White;
+				this.textBox_1E.BackColor = textBox_2E.BackColor = textBox_3E.BackColor = textBox_4E.BackColor = textBox_5E.BackColor = textBox_6E.BackColor = textBox_7E.BackColor = textBox_8E.BackColor = textBox_9E.BackColor = textBox_10E.BackColor = textBox_11E.BackColor = textBox_12E.BackColor = textBox_13E.BackColor = Color.White;
+
+				textBox_1D.Text = "1.0"; textBox_1L.Text = "1.0"; textBox_1LR.Text = ""; textBox_1S.Text = ""; textBox_1W.Text = ""; textBox_1E.Text = "";
+				textBox_2D.Text = "1.0"; textBox_2L.Text = ""; textBox_2LR.Text = "1.0"; textBox_2S.Text = ""; textBox_2W.Text = ""; textBox_2E.Text = "";
+				// Service snow is 0.7 times the older factors: 0.7 × 1.0 = 0.7 and 0.7 × 0.75 =
+				// 0.525.
+				textBox_3D.Text = "1.0"; textBox_3L.Text = ""; textBox_3LR.Text = ""; textBox_3S.Text = "0.7"; textBox_3W.Text = ""; textBox_3E.Text = "";
+				textBox_4D.Text = "1.0"; textBox_4L.Text = "0.75"; textBox_4LR.Text = "0.75"; textBox_4S.Text = ""; textBox_4W.Text = ""; textBox_4E.Text = "";
+				textBox_5D.Text = "1.0"; textBox_5L.Text = "0.75"; textBox_5LR.Text = ""; textBox_5S.Text = "0.525"; textBox_5W.Text = ""; textBox_5E.Text = "";
+				textBox_6D.Text = "1.0"; textBox_6L.Text = ""; textBox_6LR.Text = ""; textBox_6S.Text = ""; textBox_6W.Text = "0.6"; textBox_6E.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_7D.Text = "1.0"; textBox_7L.Text = ""; textBox_7LR.Text = ""; textBox_7S.Text = ""; textBox_7W.Text = ""; textBox_7E.Text = "0.7";
+				}
+				else
+				{
+					textBox_7D.Text = "1.0+0.14Sds"; textBox_7L.Text = ""; textBox_7LR.Text = ""; textBox_7S.Text = ""; textBox_7W.Text = ""; textBox_7E.Text = "0.7Ωo";
+				}
+				textBox_8D.Text = "1.0"; textBox_8L.Text = "0.75"; textBox_8LR.Text = "0.75"; textBox_8S.Text = ""; textBox_8W.Text = "0.45"; textBox_8E.Text = "";
+				textBox_9D.Text = "1.0"; textBox_9L.Text = "0.75"; textBox_9LR.Text = ""; textBox_9S.Text = "0.525"; textBox_9W.Text = "0.45"; textBox_9E.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_10D.Text = "1.0"; textBox_10L.Text = "0.75"; textBox_10LR.Text = ""; textBox_10S.Text = "0.525"; textBox_10W.Text = ""; textBox_10E.Text = "0.525";
+				}
+				else
+				{
+					textBox_10D.Text = "1.0+0.105Sds"; textBox_10L.Text = "0.75"; textBox_10LR.Text = ""; textBox_10S.Text = "0.525"; textBox_10W.Text = ""; textBox_10E.Text = "0.525Ωo";
+				}
+				textBox_11D.Text = "0.6"; textBox_11L.Text = ""; textBox_11LR.Text = ""; textBox_11S.Text = ""; textBox_11W.Text = "0.6"; textBox_11E.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_12D.Text = "0.6"; textBox_12L.Text = ""; textBox_12LR.Text = ""; textBox_12S.Text = ""; textBox_12W.Text = ""; textBox_12E.Text = "0.7";
+				}
+				else
+				{
+					textBox_12D.Text = "0.6-0.14Sds"; textBox_12L.Text = ""; textBox_12LR.Text = ""; textBox_12S.Text = ""; textBox_12W.Text = ""; textBox_12E.Text = "0.7Ωo";
+				}
+				textBox_13D.Text = ""; textBox_13L.Text = ""; textBox_13LR.Text = ""; textBox_13S.Text = ""; textBox_13W.Text = ""; textBox_13E.Text = "";
+
+				textBox_1D_Factored.Text = "1.4"; textBox_1L_Factored.Text = ""; textBox_1LR_Factored.Text = ""; textBox_1S_Factored.Text = ""; textBox_1W_Factored.Text = "";  textBox_1E_Factored.Text = "";
+				textBox_2D_Factored.Text = "1.2"; textBox_2L_Factored.Text = "1.6"; textBox_2LR_Factored.Text = "0.5"; textBox_2S_Factored.Text = ""; textBox_2W_Factored.Text = "";  textBox_2E_Factored.Text = "";
+				// The factored snow companion factors drop from 0.5 to 0.3 and from 0.2 to 0.15.
+				// The principal snow factor is 1.6 in row 5 and 1.0 in row 7.
+				textBox_3D_Factored.Text = "1.2"; textBox_3L_Factored.Text = "1.6"; textBox_3LR_Factored.Text = ""; textBox_3S_Factored.Text = "0.3"; textBox_3W_Factored.Text = "";  textBox_3E_Factored.Text = "";
+				textBox_4D_Factored.Text = "1.2"; textBox_4L_Factored.Text = F1; textBox_4LR_Factored.Text = "1.6"; textBox_4S_Factored.Text = ""; textBox_4W_Factored.Text = "";  textBox_4E_Factored.Text = "";
+				textBox_5D_Factored.Text = "1.2"; textBox_5L_Factored.Text = F1; textBox_5LR_Factored.Text = ""; textBox_5S_Factored.Text = "1.6"; textBox_5W_Factored.Text = "";  textBox_5E_Factored.Text = "";
+				textBox_6D_Factored.Text = "1.2"; textBox_6L_Factored.Text = ""; textBox_6LR_Factored.Text = "1.6"; textBox_6S_Factored.Text = ""; textBox_6W_Factored.Text = "0.5";  textBox_6E_Factored.Text = "";
+				textBox_7D_Factored.Text = "1.2"; textBox_7L_Factored.Text = ""; textBox_7LR_Factored.Text = ""; textBox_7S_Factored.Text = "1.0"; textBox_7W_Factored.Text = "0.5";  textBox_7E_Factored.Text = "";
+				textBox_8D_Factored.Text = "1.2"; textBox_8L_Factored.Text = F1; textBox_8LR_Factored.Text = "0.5"; textBox_8S_Factored.Text = ""; textBox_8W_Factored.Text = "1.0";  textBox_8E_Factored.Text = "";
+				textBox_9D_Factored.Text = "1.2"; textBox_9L_Factored.Text = F1; textBox_9LR_Factored.Text = ""; textBox_9S_Factored.Text = "0.3"; textBox_9W_Factored.Text = "1.0";  textBox_9E_Factored.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_10D_Factored.Text = "1.2"; textBox_10L_Factored.Text = F1; textBox_10LR_Factored.Text = ""; textBox_10S_Factored.Text = "0.15"; textBox_10W_Factored.Text = ""; textBox_10E_Factored.Text = "1.0";
+				}
+				else
+				{
+					textBox_10D_Factored.Text = "1.2+0.2Sds"; textBox_10L_Factored.Text = F1; textBox_10LR_Factored.Text = ""; textBox_10S_Factored.Text = "0.15"; textBox_10W_Factored.Text = ""; textBox_10E_Factored.Text = "1.0Ωo";
+				}
+				textBox_11D_Factored.Text = "0.9"; textBox_11L_Factored.Text = ""; textBox_11LR_Factored.Text = ""; textBox_11S_Factored.Text = ""; textBox_11W_Factored.Text = "1.0"; textBox_11E_Factored.Text = "";
+				if (SeismicProvisions == "n")
+				{
+					textBox_12D_Factored.Text = "0.9"; textBox_12L_Factored.Text = ""; textBox_12LR_Factored.Text = ""; textBox_12S_Factored.Text = ""; textBox_12W_Factored.Text = "";  textBox_12E_Factored.Text = "1.0";
+				}
+				else
+				{
+					textBox_12D_Factored.Text = "0.9-0.2Sds"; textBox_12L_Factored.Text = ""; textBox_12LR_Factored.Text = ""; textBox_12S_Factored.Text = ""; textBox_12W_Factored.Text = "";  textBox_12E_Factored.Text = "1.0Ωo";
+				}
+				return;
+			}
+
+			// Unlike the ASCE branches, this branch never checks SeismicProvisions, so its cells
+			// never contain Sds or Ωo terms. The factored table uses rows 1 to 11, and row 12 is
+			// blanked.
+			if (CombinationsCode == "CSA A23.3-19")
+			{
+				radioButton_LL1.Visible = radioButton_LL2.Visible = true;
+
+				button_Save.Visible = button_Save2.Visible = button_Retrieve.Visible = button_Retrieve2.Visible = false;
+				tableLayoutPanel_Service.Enabled = false;
+				tableLayoutPanel_Factored.Enabled = false;
+
+				this.textBox_5D.BackColor = textBox_6D.BackColor = textBox_7D.BackColor = textBox_8D.BackColor = textBox_9D.BackColor = textBox_10D.BackColor = textBox_11D.BackColor = textBox_12D.BackColor = textBox_13D.BackColor = Color.White;
+				this.textBox_5L.BackColor = textBox_6L.BackColor = textBox_7L.BackColor = textBox_8L.BackColor = textBox_9L.BackColor = textBox_10L.BackColor = textBox_11L.BackColor = textBox_12L.BackColor = textBox_13L.BackColor = Color.White;
+				this.textBox_5LR.BackColor = textBox_6LR.BackColor = textBox_7LR.BackColor = textBox_8LR.BackColor = textBox_9LR.BackColor = textBox_10LR.BackColor = textBox_11LR.BackColor = textBox_12LR.BackColor = textBox_13LR.BackColor = Color.White;
+				this.textBox_5S.BackColor = textBox_6S.BackColor = textBox_7S.BackColor = textBox_8S.BackColor = textBox_9S.BackColor = textBox_10S.BackColor = textBox_11S.BackColor = textBox_12S.BackColor = textBox_13S.BackColor = Color.White;
+				this.textBox_5W.BackColor = textBox_6W.BackColor = textBox_7W.BackColor = textBox_8W.BackColor = textBox_9W.BackColor = textBox_10W.BackColor = textBox_11W.BackColor = textBox_12W.BackColor = textBox_13W.BackColor = Color.White;
+				this.textBox_1E.BackColor = textBox_2E.BackColor = textBox_3E.BackColor = textBox_4E.BackColor = textBox_5E.BackColor = textBox_6E.BackColor = textBox_7E.BackColor = textBox_8E.BackColor = textBox_9E.BackColor = textBox_10E.BackColor = textBox_11E.BackColor = textBox_12E.BackColor = textBox_13E.BackColor = Color.White;
+
+				textBox_1D.Text = "1.0"; textBox_1L.Text = "1.0"; textBox_1LR.Text = ""; textBox_1S.Text = ""; textBox_1W.Text = ""; textBox_1E.Text = "";
+				textBox_2D.Text = "1.0"; textBox_2L.Text = ""; textBox_2LR.Text = "1.0"; textBox_2S.Text = ""; textBox_2W.Text = ""; textBox_2E.Text = "";
+				textBox_3D.Text = "1.0"; textBox_3L.Text = ""; textBox_3LR.Text = ""; textBox_3S.Text = "1.0"; textBox_3W.Text = ""; textBox_3E.Text = "";
+				textBox_4D.Text = "1.0"; textBox_4L.Text = "0.75"; textBox_4LR.Text = "0.75"; textBox_4S.Text = ""; textBox_4W.Text = ""; textBox_4E.Text = "";
+				textBox_5D.Text = "1.0"; textBox_5L.Text = "0.75"; textBox_5LR.Text = ""; textBox_5S.Text = "0.75"; textBox_5W.Text = ""; textBox_5E.Text = "";
+				textBox_6D.Text = "1.0"; textBox_6L.Text = ""; textBox_6LR.Text = ""; textBox_6S.Text = ""; textBox_6W.Text = "1.0"; textBox_6E.Text = "";
+				textBox_7D.Text = "1.0"; textBox_7L.Text = ""; textBox_7LR.Text = ""; textBox_7S.Text = ""; textBox_7W.Text = ""; textBox_7E.Text = "0.7";
+				textBox_8D.Text = "1.0"; textBox_8L.Text = "0.75"; textBox_8LR.Text = "0.75"; textBox_8S.Text = ""; textBox_8W.Text = "0.75"; textBox_8E.Text = "";
+				textBox_9D.Text = "1.0"; textBox_9L.Text = "0.75"; textBox_9LR.Text = ""; textBox_9S.Text = "0.75"; textBox_9W.Text = "0.75"; textBox_9E.Text = "";
+				textBox_10D.Text = "1.0"; textBox_10L.Text = "0.75"; textBox_10LR.Text = ""; textBox_10S.Text = "0.75"; textBox_10W.Text = ""; textBox_10E.Text = "0.525";
+				textBox_11D.Text = "0.6"; textBox_11L.Text = ""; textBox_11LR.Text = ""; textBox_11S.Text = ""; textBox_11W.Text = "1.0"; textBox_11E.Text = "";
+				textBox_12D.Text = "0.6"; textBox_12L.Text = ""; textBox_12LR.Text = ""; textBox_12S.Text = ""; textBox_12W.Text = ""; textBox_12E.Text = "0.7";
+				textBox_13D.Text = ""; textBox_13L.Text = ""; textBox_13LR.Text = ""; textBox_13S.Text = ""; textBox_13W.Text = ""; textBox_13E.Text = "";
+
+				textBox_1D_Factored.Text = "1.4"; textBox_1L_Factored.Text = ""; textBox_1LR_Factored.Text = ""; textBox_1S_Factored.Text = ""; textBox_1W_Factored.Text = "";  textBox_1E_Factored.Text = "";
+				// The companion loads differ from the ASCE rows. Rows 2 and 3 pair 1.5L with 1.0S
+				// or 0.4W, and rows 4 to 6 lead with snow or wind.
+				textBox_2D_Factored.Text = "1.25"; textBox_2L_Factored.Text = "1.5"; textBox_2LR_Factored.Text = ""; textBox_2S_Factored.Text = "1.0"; textBox_2W_Factored.Text = "";  textBox_2E_Factored.Text = "";
+				textBox_3D_Factored.Text = "1.25"; textBox_3L_Factored.Text = "1.5"; textBox_3LR_Factored.Text = ""; textBox_3S_Factored.Text = ""; textBox_3W_Factored.Text = "0.4";  textBox_3E_Factored.Text = "";
+				textBox_4D_Factored.Text = "1.25"; textBox_4L_Factored.Text = "1.0"; textBox_4LR_Factored.Text = ""; textBox_4S_Factored.Text = "1.5"; textBox_4W_Factored.Text = "";  textBox_4E_Factored.Text = "";
+				textBox_5D_Factored.Text = "1.25"; textBox_5L_Factored.Text = ""; textBox_5LR_Factored.Text = ""; textBox_5S_Factored.Text = "1.5"; textBox_5W_Factored.Text = "0.4";  textBox_5E_Factored.Text = "";
+				textBox_6D_Factored.Text = "1.25"; textBox_6L_Factored.Text = ""; textBox_6LR_Factored.Text = ""; textBox_6S_Factored.Text = "0.5"; textBox_6W_Factored.Text = "1.4";  textBox_6E_Factored.Text = "";
+				// F1 is used only in rows 7 and 10 here, as the companion live load with wind and
+				// with seismic.
+				textBox_7D_Factored.Text = "1.25"; textBox_7L_Factored.Text = F1; textBox_7LR_Factored.Text = ""; textBox_7S_Factored.Text = ""; textBox_7W_Factored.Text = "1.4";  textBox_7E_Factored.Text = "";
+				// Row 8 is the uplift case with 0.9D, and rows 9 and 10 are the seismic cases at
+				// 1.0D.
+				textBox_8D_Factored.Text = "0.9"; textBox_8L_Factored.Text = ""; textBox_8LR_Factored.Text = ""; textBox_8S_Factored.Text = ""; textBox_8W_Factored.Text = "1.4";  textBox_8E_Factored.Text = "";
+				textBox_9D_Factored.Text = "1.0"; textBox_9L_Factored.Text = ""; textBox_9LR_Factored.Text = ""; textBox_9S_Factored.Text = ""; textBox_9W_Factored.Text = "";  textBox_9E_Factored.Text = "1.0";
+				textBox_10D_Factored.Text = "1.0"; textBox_10L_Factored.Text = F1; textBox_10LR_Factored.Text = ""; textBox_10S_Factored.Text = "0.25"; textBox_10W_Factored.Text = ""; textBox_10E_Factored.Text = "1.0";
+				textBox_11D_Factored.Text = "1.25"; textBox_11L_Factored.Text = "1.0"; textBox_11LR_Factored.Text = ""; textBox_11S_Factored.Text = "1.5"; textBox_11W_Factored.Text = ""; textBox_11E_Factored.Text = "";
+				textBox_12D_Factored.Text = ""; textBox_12L_Factored.Text = ""; textBox_12LR_Factored.Text = ""; textBox_12S_Factored.Text = ""; textBox_12W_Factored.Text = ""; textBox_12E_Factored.Text = "";
+				return;
+			}
+
+			// This is the custom branch: the tables are unlocked, and save and retrieve are shown.
+			// The live-load radio buttons are hidden because F1 is not applied to custom tables.
+			this.radioButton_LL1.Visible = this.radioButton_LL2.Visible = false;
+			this.button_Save.Visible = button_Save2.Visible = button_Retrieve.Visible = button_Retrieve2.Visible = true;
+			tableLayoutPanel_Service.Enabled = true;
+			tableLayoutPanel_Factored.Enabled = true;
+			// UpdateInput is called only after the panels are enabled, so the user's own factors
+			// are loaded into editable cells. Nothing in this method clears the cells first, so
+			// any cells UpdateInput leaves untouched keep whatever values the previous code wrote.
+			UpdateInput();
+			return;
+		}  // end Populate
+	}
+}
