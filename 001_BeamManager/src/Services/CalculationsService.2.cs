@@ -1,11 +1,6 @@
-using AnalysisSpace;
 using BeamManager.Models;
-using CombinationsSpace;
-using CoreModelSpace;
-using MaterialsSpace;
 using BeamManager;
 using System.Windows.Forms;
-using BeamManager.Utilities;
 
 namespace BeamManager.Services
 {

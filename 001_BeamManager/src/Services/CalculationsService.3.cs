@@ -4,7 +4,7 @@ using System;
 
 namespace BeamManager.Services
 {
-    public class CalculationsService
+    public partial class CalculationsService
     {
 
         /// <summary>

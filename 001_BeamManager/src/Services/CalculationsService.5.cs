@@ -1,4 +1,3 @@
-using BeamManager.Helpers;
 using BeamManager.Models;
 using Bending;
 using Combinations;

@@ -8,7 +8,7 @@ namespace BeamManager.Services
     /// Adds the effect of each load case on one span into the beam model's output arrays at a
     /// single point. Every result is written into OutputVariables in place; nothing is returned.
     /// </summary>
-    public class CalculationsService
+    public partial class CalculationsService
     {
         /// <summary>
         /// For each case j = 1..6, adds the shear V, moment M, torsion T and deflection Delta at

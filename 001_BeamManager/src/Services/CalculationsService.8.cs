@@ -4,7 +4,7 @@ using BeamManager.Models;
 
 namespace BeamManager.Services
 {
-    public class CalculationsService
+    public partial class CalculationsService
     {
 
         /// <summary>

@@ -1,8 +1,5 @@
-using BeamManager.CalcNamespace;
 using Bending;
 using Combinations;
-using Calculator;
-using Save;
 
 namespace BeamManager.Services
 

@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 
 namespace BeamManager.Services
 {
-    public class CondensedReportService : ReportService
+    public partial class CondensedReportService : ReportService
     {
         /// <summary>
         /// Draws page 3 of the condensed report. The two layouts are mutually exclusive. With more

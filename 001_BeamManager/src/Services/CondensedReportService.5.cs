@@ -9,7 +9,7 @@ namespace BeamManager.Services
     /// <summary>
     /// Graphical print formatter for the condensed beam report.
     /// </summary>
-    public class CondensedReportService : ReportService
+    public partial class CondensedReportService : ReportService
     {
         /// <summary>
         /// Page4 and Page5 do not use this instance.

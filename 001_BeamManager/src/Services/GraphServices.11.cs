@@ -10,7 +10,7 @@ namespace BeamManager.Services
     /// Builds GDI+ shapes for the beam diagrams. The class holds no fields, so one instance can
     /// serve any number of calls.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
 
         /// <summary>

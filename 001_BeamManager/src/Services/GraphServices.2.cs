@@ -11,7 +11,7 @@ namespace BeamManager.Services
   /// numbers. Nothing is passed in or scaled, so changing one size means moving every dependent
   /// coordinate by hand.
   /// </summary>
-  public class GraphServices
+  public partial class GraphServices
   {
     /// <summary>
     /// Draws the dimensioned inverted-T section. Labels bfl, b and bfr run across the top, with h

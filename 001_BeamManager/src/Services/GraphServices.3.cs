@@ -10,7 +10,7 @@ namespace BeamManager.Services
     /// bitmap, so the caller owns the returned Image and must dispose it. Nothing is shared between
     /// calls.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Four equal spans on five supports. The supports fall at x 45, 130, 215, 300 and 385,

@@ -7,7 +7,7 @@ namespace BeamManager.Services
 	/// <summary>
 	/// Provides Image of Beam centred with offset rectangle for supports 
 	/// </summary>
-	public class GraphServices
+	public partial class GraphServices
 	{
 		/// <summary>
 		/// Beam layout

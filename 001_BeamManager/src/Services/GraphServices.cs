@@ -9,7 +9,7 @@ namespace BeamManager.Services
     /// pixel sizes, so changing one picture never affects another. The caller owns the returned
     /// Image and must dispose it.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Draws a 160x120 T-section with a wide top plate over a narrower stem, with dimension

@@ -1,4 +1,3 @@
-using SnowLoadsManager.Helpers;
 using SnowLoadsManager.Models;
 using System;
 using System.Drawing;

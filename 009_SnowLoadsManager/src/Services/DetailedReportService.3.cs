@@ -10,7 +10,7 @@ namespace SnowLoadsManager.Services
     /// and the page Footer come from ReportService, so the right-hand code references line up with
     /// the other report pages.
     /// </summary>
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
 
     {
         //Report page 30
@@ -132,7 +132,7 @@ namespace SnowLoadsManager.Services
                         e.Graphics.DrawString("= " + "Min (0.75 * 1.5 * ((" + $"{_snowLoadsModel.Snow.Pg:F1}" + ")^0.74 * (" + $"{_snowLoadsModel.Building.Llow:F2}" + ")^0.7 * ("
                         + $"{_snowLoadsModel.Building.W2:F2}" + ")^1.7 / " + $"{_snowLoadsModel.Calculations.Density:F1}" + ")^0.5, " +
                         $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")" + " = " + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
-                        Brushes.Black, 30, 40 * 1.5);
+                        Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Eq. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -145,7 +145,7 @@ namespace SnowLoadsManager.Services
                         e.Graphics.DrawString("= " + "Min (0.75 * 0.85 * ((" + $"{_snowLoadsModel.Snow.Pg:F1}" + ")^0.74 * (" + $"{_snowLoadsModel.Building.Llow:F2}" + ")^0.7 * ("
                         + $"{_snowLoadsModel.Building.W2:F2}" + ")^1.7 / " + $"{_snowLoadsModel.Calculations.Density:F1}" + ")^0.5, " +
                         $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")" + " = " + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
-                        Brushes.Black, 30, 40 * 1.5);
+                        Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Eq. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                     else
@@ -156,7 +156,7 @@ namespace SnowLoadsManager.Services
                         e.Graphics.DrawString("= " + "Min (0.75 * 1.4 * ((" + $"{_snowLoadsModel.Snow.Pg:F1}" + ")^0.74 * (" + $"{_snowLoadsModel.Building.Llow:F2}" + ")^0.7 * ("
                         + $"{_snowLoadsModel.Building.W2:F2}" + ")^1.7 / " + $"{_snowLoadsModel.Calculations.Density:F1}" + ")^0.5, " +
                         $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")" + " = " + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
-                        Brushes.Black, 30, 40 * 1.5);
+                        Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Eq. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                 }
@@ -175,12 +175,12 @@ namespace SnowLoadsManager.Services
                             e.Graphics.DrawString("= " + "Min (0.75 * (" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.43 * (" + $"{_snowLoadsModel.Building.Llow:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 10.0)^1/4) - 1.5), " + $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")"
                             + " = " + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
-                            Brushes.Black, 30, 40 * 1.5);
+                            Brushes.Black, 30, 40 * 1.5f);
                         else
                             e.Graphics.DrawString("= " + "Min (0.75 * (" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.43 * (" + $"{20.00:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 10.0)^1/4) - 1.5), " + $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")"
                             + " = " + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
-                            Brushes.Black, 30, 40 * 1.5);
+                            Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Fig. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -194,12 +194,12 @@ namespace SnowLoadsManager.Services
                             e.Graphics.DrawString("= " + "Min (0.75 * (" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.414 * (" + $"{_snowLoadsModel.Building.Llow:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 0.48)^1/4) - 0.45), " + $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
-                            Brushes.Black, 30, 40 * 1.5);
+                            Brushes.Black, 30, 40 * 1.5f);
                         else
                             e.Graphics.DrawString("= " + "Min (0.75 * (" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.414 * (" + $"{6.1:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 0.48)^1/4) - 0.45), " + $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
-                            Brushes.Black, 30, 40 * 1.5);
+                            Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Fig. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                     else
@@ -213,12 +213,12 @@ namespace SnowLoadsManager.Services
                             e.Graphics.DrawString("= " + "Min (0.75 * (" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.13 * (" + $"{_snowLoadsModel.Building.Llow:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 48.9)^1/4) - 0.45), " + $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
-                            Brushes.Black, 30, 40 * 1.5);
+                            Brushes.Black, 30, 40 * 1.5f);
                         else
                             e.Graphics.DrawString("= " + "Min (0.75 * (" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.13 * (" + $"{6.1:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 48.9)^1/4) - 0.45), " + $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
-                            Brushes.Black, 30, 40 * 1.5);
+                            Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Fig. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                 }
@@ -273,7 +273,7 @@ namespace SnowLoadsManager.Services
                         + ")^0.7 * (" + $"{_snowLoadsModel.Building.W2:F2}" + ")^1.7 / " + $"{_snowLoadsModel.Calculations.Density:F1}" + ")^0.5, 0.6 * " +
                         $"{_snowLoadsModel.Building.Llow:F2}"
                         + ")" + " = " + $"{_snowLoadsModel.Calculations.Hdl_Adjacent_Calculated:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}",
-                        fontArial13Regular, Brushes.Black, 30, 40 * 1.5);
+                        fontArial13Regular, Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Eq. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -285,7 +285,7 @@ namespace SnowLoadsManager.Services
                         + ")^0.7 * (" + $"{_snowLoadsModel.Building.W2:F2}" + ")^1.7 / " + $"{_snowLoadsModel.Calculations.Density:F1}" + ")^0.5, 0.6 * " +
                         $"{_snowLoadsModel.Building.Llow:F2}"
                         + ")" + " = " + $"{_snowLoadsModel.Calculations.Hdl_Adjacent_Calculated:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}",
-                        fontArial13Regular, Brushes.Black, 30, 40 * 1.5);
+                        fontArial13Regular, Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Eq. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                     else
@@ -297,7 +297,7 @@ namespace SnowLoadsManager.Services
                         + ")^0.7 * (" + $"{_snowLoadsModel.Building.W2:F2}" + ")^1.7 / " + $"{_snowLoadsModel.Calculations.Density:F1}" + ")^0.5, 0.6 * " +
                         $"{_snowLoadsModel.Building.Llow:F2}"
                         + ")" + " = " + $"{_snowLoadsModel.Calculations.Hdl_Adjacent_Calculated:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}",
-                        fontArial13Regular, Brushes.Black, 30, 40 * 1.5);
+                        fontArial13Regular, Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Eq. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                 }
@@ -314,12 +314,12 @@ namespace SnowLoadsManager.Services
                             e.Graphics.DrawString("= " + "Min ((" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.43 * (" + $"{_snowLoadsModel.Building.Lup:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 10.0)^1/4) - 1.5), 0.6 * " + $"{_snowLoadsModel.Building.Llow:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdl_Adjacent_Calculated:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}",
-                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5);
+                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5f);
                         else
                             e.Graphics.DrawString("= " + "Min ((" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.43 * (" + $"{20.0:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 10.0)^1/4) - 1.5), 0.6 * " + $"{_snowLoadsModel.Building.Llow:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdl_Adjacent_Calculated:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}",
-                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5);
+                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Fig. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -332,12 +332,12 @@ namespace SnowLoadsManager.Services
                             e.Graphics.DrawString("= " + "Min ((" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.414 * (" + $"{_snowLoadsModel.Building.Lup:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 0.48)^1/4) - 0.45), 0.6 * " + $"{_snowLoadsModel.Building.Llow:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdl_Adjacent_Calculated:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}",
-                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5);
+                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5f);
                         else
                             e.Graphics.DrawString("= " + "Min ((" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.414 * (" + $"{6.1:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 0.48)^1/4) - 0.45), 0.6 * " + $"{_snowLoadsModel.Building.Llow:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdl_Adjacent_Calculated:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}",
-                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5);
+                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Fig. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                     else
@@ -349,12 +349,12 @@ namespace SnowLoadsManager.Services
                             e.Graphics.DrawString("= " + "Min ((" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.13 * (" + $"{_snowLoadsModel.Building.Lup:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 48.9)^1/4) - 0.45), 0.6 * " + $"{_snowLoadsModel.Building.Llow:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdl_Adjacent_Calculated:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}",
-                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5);
+                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5f);
                         else
                             e.Graphics.DrawString("= " + "Min ((" + $"{_snowLoadsModel.Calculations.Importance:F2}" + ")^1/2 * (0.13 * (" + $"{6.1:F2}" + ")^1/3 * ("
                             + $"{_snowLoadsModel.Snow.Pg:F1}" + " + 48.9)^1/4) - 0.45), 0.6 * " + $"{_snowLoadsModel.Building.Llow:F2}" + ")" + " = "
                             + $"{_snowLoadsModel.Calculations.Hdl_Adjacent_Calculated:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}",
-                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5);
+                            fontArial13Regular, Brushes.Black, 30, 40 * 1.5f);
                         e.Graphics.DrawString($"ASCE Fig. 7.6-1", fontArial13Regular, Brushes.DarkRed, endCoord, 40, rightAlignStringFormat);
                     }
                 }
