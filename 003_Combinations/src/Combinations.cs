@@ -1,4 +1,7 @@
+using System;
 using System.Drawing;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 
@@ -6,6 +9,122 @@ namespace Combinations
 {
 	public partial class Combinations : System.Windows.Forms.Form
 	{
+		public string F1 { get; set; }
+		public string CombinationsCode { get; set; }
+		public string SeismicProvisions { get; set; }
+		/// <summary>
+		/// Redundancy factor, printed in the factored seismic rows of ASCE 7-05.
+		/// </summary>
+		public double Rho { get; set; } = 1.0;
+		/// <summary>
+		/// Rows are the combinations, columns the loads D, L, Lr, S, W and E; AssignValues fills
+		/// them from the cells. The factored table has no 13th row of cells, so that row stays 0.
+		/// </summary>
+		public double[,] ServiceFactors { get; set; } = new double[13, 6];
+		public double[,] FactoredFactors { get; set; } = new double[13, 6];
+		public double[,] ServiceFactors_UserDefined { get; set; } = new double[13, 6];
+		public double[,] FactoredFactors_UserDefined { get; set; } = new double[12, 6];
+
+		public Combinations()
+		{
+			InitializeComponent();
+		}
+
+		private TextBox[,] ServiceCells => new TextBox[,]
+		{
+			{ textBox_1D, textBox_1L, textBox_1LR, textBox_1S, textBox_1W, textBox_1E },
+			{ textBox_2D, textBox_2L, textBox_2LR, textBox_2S, textBox_2W, textBox_2E },
+			{ textBox_3D, textBox_3L, textBox_3LR, textBox_3S, textBox_3W, textBox_3E },
+			{ textBox_4D, textBox_4L, textBox_4LR, textBox_4S, textBox_4W, textBox_4E },
+			{ textBox_5D, textBox_5L, textBox_5LR, textBox_5S, textBox_5W, textBox_5E },
+			{ textBox_6D, textBox_6L, textBox_6LR, textBox_6S, textBox_6W, textBox_6E },
+			{ textBox_7D, textBox_7L, textBox_7LR, textBox_7S, textBox_7W, textBox_7E },
+			{ textBox_8D, textBox_8L, textBox_8LR, textBox_8S, textBox_8W, textBox_8E },
+			{ textBox_9D, textBox_9L, textBox_9LR, textBox_9S, textBox_9W, textBox_9E },
+			{ textBox_10D, textBox_10L, textBox_10LR, textBox_10S, textBox_10W, textBox_10E },
+			{ textBox_11D, textBox_11L, textBox_11LR, textBox_11S, textBox_11W, textBox_11E },
+			{ textBox_12D, textBox_12L, textBox_12LR, textBox_12S, textBox_12W, textBox_12E },
+			{ textBox_13D, textBox_13L, textBox_13LR, textBox_13S, textBox_13W, textBox_13E },
+		};
+		private TextBox[,] FactoredCells => new TextBox[,]
+		{
+			{ textBox_1D_Factored, textBox_1L_Factored, textBox_1LR_Factored, textBox_1S_Factored, textBox_1W_Factored, textBox_1E_Factored },
+			{ textBox_2D_Factored, textBox_2L_Factored, textBox_2LR_Factored, textBox_2S_Factored, textBox_2W_Factored, textBox_2E_Factored },
+			{ textBox_3D_Factored, textBox_3L_Factored, textBox_3LR_Factored, textBox_3S_Factored, textBox_3W_Factored, textBox_3E_Factored },
+			{ textBox_4D_Factored, textBox_4L_Factored, textBox_4LR_Factored, textBox_4S_Factored, textBox_4W_Factored, textBox_4E_Factored },
+			{ textBox_5D_Factored, textBox_5L_Factored, textBox_5LR_Factored, textBox_5S_Factored, textBox_5W_Factored, textBox_5E_Factored },
+			{ textBox_6D_Factored, textBox_6L_Factored, textBox_6LR_Factored, textBox_6S_Factored, textBox_6W_Factored, textBox_6E_Factored },
+			{ textBox_7D_Factored, textBox_7L_Factored, textBox_7LR_Factored, textBox_7S_Factored, textBox_7W_Factored, textBox_7E_Factored },
+			{ textBox_8D_Factored, textBox_8L_Factored, textBox_8LR_Factored, textBox_8S_Factored, textBox_8W_Factored, textBox_8E_Factored },
+			{ textBox_9D_Factored, textBox_9L_Factored, textBox_9LR_Factored, textBox_9S_Factored, textBox_9W_Factored, textBox_9E_Factored },
+			{ textBox_10D_Factored, textBox_10L_Factored, textBox_10LR_Factored, textBox_10S_Factored, textBox_10W_Factored, textBox_10E_Factored },
+			{ textBox_11D_Factored, textBox_11L_Factored, textBox_11LR_Factored, textBox_11S_Factored, textBox_11W_Factored, textBox_11E_Factored },
+			{ textBox_12D_Factored, textBox_12L_Factored, textBox_12LR_Factored, textBox_12S_Factored, textBox_12W_Factored, textBox_12E_Factored },
+		};
+
+		/// <summary>
+		/// Reads every cell into ServiceFactors and FactoredFactors. An empty cell is 0, and a
+		/// formula such as "1.2+0.2Sds" or "1.3Ωo" gives its leading number.
+		/// </summary>
+		public void AssignValues()
+		{
+			ServiceFactors = ReadCells(ServiceCells, 13);
+			FactoredFactors = ReadCells(FactoredCells, 13);
+		}
+
+		/// <summary>
+		/// Writes the user-defined factors into the cells for the custom branch of Populate; a
+		/// zero factor is an empty cell.
+		/// </summary>
+		public void UpdateInput()
+		{
+			WriteCells(ServiceCells, ServiceFactors_UserDefined);
+			WriteCells(FactoredCells, FactoredFactors_UserDefined);
+		}
+
+		private static double[,] ReadCells(TextBox[,] cells, int rows)
+		{
+			var factors = new double[rows, 6];
+			for (int r = 0; r < cells.GetLength(0); r++)
+				for (int c = 0; c < 6; c++)
+				{
+					Match number = Regex.Match(cells[r, c].Text, @"^\s*[-+]?(\d+\.?\d*|\.\d+)");
+					factors[r, c] = number.Success ? double.Parse(number.Value, CultureInfo.InvariantCulture) : 0;
+				}
+			return factors;
+		}
+
+		private static void WriteCells(TextBox[,] cells, double[,] factors)
+		{
+			for (int r = 0; r < Math.Min(cells.GetLength(0), factors.GetLength(0)); r++)
+				for (int c = 0; c < 6; c++)
+					cells[r, c].Text = factors[r, c] == 0 ? "" : factors[r, c].ToString(CultureInfo.InvariantCulture);
+		}
+
+		private void radioButton_LL1_CheckedChanged(object sender, EventArgs e)
+		{
+			if (radioButton_LL1.Checked && F1 == "0.5")
+			{
+				F1 = "1.0";
+				Populate();
+			}
+		}
+
+		private void radioButton_LL2_CheckedChanged(object sender, EventArgs e)
+		{
+			if (radioButton_LL2.Checked && F1 != "0.5")
+			{
+				F1 = "0.5";
+				Populate();
+			}
+		}
+
+		private void OKbutton_Click(object sender, EventArgs e)
+		{
+			// The button's DialogResult closes the form.
+			AssignValues();
+		}
+
 		/// <summary>
 		/// Fills both load-combination tables for the selected CombinationsCode and
 		/// SeismicProvisions, then returns early. The service table gets rows 1 to 13 and the
