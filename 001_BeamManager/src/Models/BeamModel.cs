@@ -227,7 +227,7 @@ namespace BeamManager.Models
         public string Cantilever_LDelta { get; set; } = "y";
         public string Cantilever_delta { get; set; } = "n";
         public string ConcreteCode { get; set; } = "ACI 318-19";
-        public string CombinationsCode { get; set; } = "ASCE 7-16/22";
+        public string CombinationsCode { get; set; } = "ASCE 7-22";
     }
 
     public class Geometry

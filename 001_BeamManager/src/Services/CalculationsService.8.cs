@@ -160,17 +160,17 @@ namespace BeamManager.Services
                         // LiveContinuousPercent of the live and roof-live deltas is added to dead.
                         // Example: 25 gives 0.25 × (MaxDelta[2] + MaxDelta[3]). The dead
                         // deflection is then removed, as in the other cases.
-                        _beamModel.OutputVariables.Deflection[7, i] = ((_beamModel.OutputVariables.MaxDelta[1, i] + (_beamModel.Loads.LiveContinuousPercent / 100) * (_beamModel.OutputVariables.MaxDelta[2, i] + _beamModel.OutputVariables.MaxDelta[3, i])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 144)) * 12;
+                        _beamModel.OutputVariables.Deflection[7, i] = ((_beamModel.OutputVariables.MaxDelta[1, i] + (_beamModel.Loads.LiveContinuousPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[2, i] + _beamModel.OutputVariables.MaxDelta[3, i])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 144)) * 12;
                         _beamModel.OutputVariables.Deflection[7, i] -= _beamModel.OutputVariables.Deflection[1, i];
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[7, i] = ((_beamModel.OutputVariables.MaxDelta[1, i] + (_beamModel.Loads.LiveContinuousPercent / 100) * (_beamModel.OutputVariables.MaxDelta[2, i] + _beamModel.OutputVariables.MaxDelta[3, i])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 10000)) * 100;
+                        _beamModel.OutputVariables.Deflection[7, i] = ((_beamModel.OutputVariables.MaxDelta[1, i] + (_beamModel.Loads.LiveContinuousPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[2, i] + _beamModel.OutputVariables.MaxDelta[3, i])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 10000)) * 100;
                         _beamModel.OutputVariables.Deflection[7, i] -= _beamModel.OutputVariables.Deflection[1, i];
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[7, i] = ((_beamModel.OutputVariables.MaxDelta[1, i] + (_beamModel.Loads.LiveContinuousPercent / 100) * (_beamModel.OutputVariables.MaxDelta[2, i] + _beamModel.OutputVariables.MaxDelta[3, i])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 10000)) * 100;
+                        _beamModel.OutputVariables.Deflection[7, i] = ((_beamModel.OutputVariables.MaxDelta[1, i] + (_beamModel.Loads.LiveContinuousPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[2, i] + _beamModel.OutputVariables.MaxDelta[3, i])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 10000)) * 100;
                         // Case 8 just below reads cases 1, 2 and 7 for this span, so it must stay
                         // after them. It is live increment + Lambda[i] × (dead + sustained
                         // increment). Example: live 0.3, Lambda 2, dead 0.2, sustained 0.05 gives
@@ -273,17 +273,17 @@ namespace BeamManager.Services
                         // The full dead delta and dead slope term are kept, and
                         // LiveContinuousPercent applies to both the live and roof-live deltas and
                         // their slope terms together.
-                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6] + (_beamModel.Loads.LiveContinuousPercent / 100) * (_beamModel.OutputVariables.MaxDelta[2, 6] + _beamModel.OutputVariables.MaxDelta[3, 6] + (_beamModel.OutputVariables.SlopeLeft[1, 2, 1] + _beamModel.OutputVariables.SlopeLeft[1, 3, 1]) * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 144)) * 12;
+                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6] + (_beamModel.Loads.LiveContinuousPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[2, 6] + _beamModel.OutputVariables.MaxDelta[3, 6] + (_beamModel.OutputVariables.SlopeLeft[1, 2, 1] + _beamModel.OutputVariables.SlopeLeft[1, 3, 1]) * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 144)) * 12;
                         _beamModel.OutputVariables.Deflection[7, 6] -= _beamModel.OutputVariables.Deflection[1, 6];
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6] + (_beamModel.Loads.LiveContinuousPercent / 100) * (_beamModel.OutputVariables.MaxDelta[2, 6] + _beamModel.OutputVariables.MaxDelta[3, 6] + (_beamModel.OutputVariables.SlopeLeft[1, 2, 1] + _beamModel.OutputVariables.SlopeLeft[1, 3, 1]) * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 10000)) * 100;
+                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6] + (_beamModel.Loads.LiveContinuousPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[2, 6] + _beamModel.OutputVariables.MaxDelta[3, 6] + (_beamModel.OutputVariables.SlopeLeft[1, 2, 1] + _beamModel.OutputVariables.SlopeLeft[1, 3, 1]) * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 10000)) * 100;
                         _beamModel.OutputVariables.Deflection[7, 6] -= _beamModel.OutputVariables.Deflection[1, 6];
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6] + (_beamModel.Loads.LiveContinuousPercent / 100) * (_beamModel.OutputVariables.MaxDelta[2, 6] + _beamModel.OutputVariables.MaxDelta[3, 6] + (_beamModel.OutputVariables.SlopeLeft[1, 2, 1] + _beamModel.OutputVariables.SlopeLeft[1, 3, 1]) * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 10000)) * 100;
+                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6] + (_beamModel.Loads.LiveContinuousPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[2, 6] + _beamModel.OutputVariables.MaxDelta[3, 6] + (_beamModel.OutputVariables.SlopeLeft[1, 2, 1] + _beamModel.OutputVariables.SlopeLeft[1, 3, 1]) * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 10000)) * 100;
                         _beamModel.OutputVariables.Deflection[7, 6] -= _beamModel.OutputVariables.Deflection[1, 6];
                     }
                     //Case 8. 50% LT + Dead
@@ -380,17 +380,17 @@ namespace BeamManager.Services
                     //Case 7. Dead + live sustained
                     if (_beamModel.UnitsVariables.Units == "us")
                     {
-                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7] + (_beamModel.Loads.LiveContinuousPercent / 100) * (_beamModel.OutputVariables.MaxDelta[2, 7] + _beamModel.OutputVariables.MaxDelta[3, 7] - (_beamModel.OutputVariables.SlopeRight[1, 2, _beamModel.Geometry.NumberOfSupports - 1] + _beamModel.OutputVariables.SlopeRight[1, 3, _beamModel.Geometry.NumberOfSupports - 1]) * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 144)) * 12;
+                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7] + (_beamModel.Loads.LiveContinuousPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[2, 7] + _beamModel.OutputVariables.MaxDelta[3, 7] - (_beamModel.OutputVariables.SlopeRight[1, 2, _beamModel.Geometry.NumberOfSupports - 1] + _beamModel.OutputVariables.SlopeRight[1, 3, _beamModel.Geometry.NumberOfSupports - 1]) * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 144)) * 12;
                         _beamModel.OutputVariables.Deflection[7, 7] -= _beamModel.OutputVariables.Deflection[1, 7];
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7] + (_beamModel.Loads.LiveContinuousPercent / 100) * (_beamModel.OutputVariables.MaxDelta[2, 7] + _beamModel.OutputVariables.MaxDelta[3, 7] - (_beamModel.OutputVariables.SlopeRight[1, 2, _beamModel.Geometry.NumberOfSupports - 1] + _beamModel.OutputVariables.SlopeRight[1, 3, _beamModel.Geometry.NumberOfSupports - 1]) * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 10000)) * 100;
+                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7] + (_beamModel.Loads.LiveContinuousPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[2, 7] + _beamModel.OutputVariables.MaxDelta[3, 7] - (_beamModel.OutputVariables.SlopeRight[1, 2, _beamModel.Geometry.NumberOfSupports - 1] + _beamModel.OutputVariables.SlopeRight[1, 3, _beamModel.Geometry.NumberOfSupports - 1]) * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 10000)) * 100;
                         _beamModel.OutputVariables.Deflection[7, 7] -= _beamModel.OutputVariables.Deflection[1, 7];
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7] + (_beamModel.Loads.LiveContinuousPercent / 100) * (_beamModel.OutputVariables.MaxDelta[2, 7] + _beamModel.OutputVariables.MaxDelta[3, 7] - (_beamModel.OutputVariables.SlopeRight[1, 2, _beamModel.Geometry.NumberOfSupports - 1] + _beamModel.OutputVariables.SlopeRight[1, 3, _beamModel.Geometry.NumberOfSupports - 1]) * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 10000)) * 100;
+                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7] + (_beamModel.Loads.LiveContinuousPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[2, 7] + _beamModel.OutputVariables.MaxDelta[3, 7] - (_beamModel.OutputVariables.SlopeRight[1, 2, _beamModel.Geometry.NumberOfSupports - 1] + _beamModel.OutputVariables.SlopeRight[1, 3, _beamModel.Geometry.NumberOfSupports - 1]) * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 10000)) * 100;
                         _beamModel.OutputVariables.Deflection[7, 7] -= _beamModel.OutputVariables.Deflection[1, 7];
                     }
                     //Case 8. 50% LT + Dead
@@ -420,15 +420,15 @@ namespace BeamManager.Services
                     {
                         // With pre-combined loads only MaxDelta[1], the combined result, is used,
                         // and it is split by percentage. Example: DeadPercent 60 takes 0.6 of it.
-                        _beamModel.OutputVariables.Deflection[1, i] = ((_beamModel.Loads.DeadPercent / 100) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[i] / 144) * 12;
+                        _beamModel.OutputVariables.Deflection[1, i] = ((_beamModel.Loads.DeadPercent / 100.0) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[i] / 144) * 12;
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[1, i] = ((_beamModel.Loads.DeadPercent / 100) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDead[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[1, i] = ((_beamModel.Loads.DeadPercent / 100.0) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDead[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[1, i] = ((_beamModel.Loads.DeadPercent / 100) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDead[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[1, i] = ((_beamModel.Loads.DeadPercent / 100.0) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDead[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                     }
                     //Case 2. Dead+Live
                     if (_beamModel.UnitsVariables.Units == "us")
@@ -437,17 +437,17 @@ namespace BeamManager.Services
                         // case 1 is subtracted, a 0.4 share remains as the live increment. Cases
                         // 3–6 are then copied from this value, because a combined load carries no
                         // separate roof, snow or wind share.
-                        _beamModel.OutputVariables.Deflection[2, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDeadPlusLive[i] / 144) * _beamModel.Loads.DeflectionFactor * 12;
+                        _beamModel.OutputVariables.Deflection[2, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDeadPlusLive[i] / 144) * _beamModel.Loads.DeflectionFactor * 12;
                         _beamModel.OutputVariables.Deflection[2, i] -= _beamModel.OutputVariables.Deflection[1, i];
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[2, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[2, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[2, i] -= _beamModel.OutputVariables.Deflection[1, i];
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[2, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[2, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0) * _beamModel.OutputVariables.MaxDelta[1, i]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[2, i] -= _beamModel.OutputVariables.Deflection[1, i];
                     }
                     //Case 3. Dead + Live roof
@@ -456,20 +456,20 @@ namespace BeamManager.Services
                     //Case 7. Dead + live sustained
                     if (_beamModel.UnitsVariables.Units == "us")
                     {
-                        // The sustained share is (Dead + Live × LiveContinuousPercent / 100) /
+                        // The sustained share is (Dead + Live × LiveContinuousPercent / 100.0) /
                         // 100. Example: 60 + 40 × 25 / 100 = 70 gives 0.7. Subtracting case 1
                         // (0.6) leaves an increment of 0.1 × MaxDelta[1].
-                        _beamModel.OutputVariables.Deflection[7, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100) / (100) * _beamModel.OutputVariables.MaxDelta[1, i])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 144) * _beamModel.Loads.DeflectionFactor * 12;
+                        _beamModel.OutputVariables.Deflection[7, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / (100) * _beamModel.OutputVariables.MaxDelta[1, i])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 144) * _beamModel.Loads.DeflectionFactor * 12;
                         _beamModel.OutputVariables.Deflection[7, i] -= _beamModel.OutputVariables.Deflection[1, i];
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[7, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100) / (100) * _beamModel.OutputVariables.MaxDelta[1, i])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[7, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / (100) * _beamModel.OutputVariables.MaxDelta[1, i])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[7, i] -= _beamModel.OutputVariables.Deflection[1, i];
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[7, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100) / (100) * _beamModel.OutputVariables.MaxDelta[1, i])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[7, i] = (((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / (100) * _beamModel.OutputVariables.MaxDelta[1, i])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         // Case 8 follows with Lambda[i], reading cases 1, 2 and 7, so it must stay
                         // after this.
                         _beamModel.OutputVariables.Deflection[7, i] -= _beamModel.OutputVariables.Deflection[1, i];
@@ -486,30 +486,30 @@ namespace BeamManager.Services
                     {
                         // The whole tip value, MaxDelta plus slope × length, is scaled by the
                         // percentage, using only the case-1 slope.
-                        _beamModel.OutputVariables.Deflection[1, 6] = ((_beamModel.Loads.DeadPercent / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[6] / 144) * 12;
+                        _beamModel.OutputVariables.Deflection[1, 6] = ((_beamModel.Loads.DeadPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[6] / 144) * 12;
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[1, 6] = ((_beamModel.Loads.DeadPercent / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDead[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[1, 6] = ((_beamModel.Loads.DeadPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDead[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[1, 6] = ((_beamModel.Loads.DeadPercent / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDead[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[1, 6] = ((_beamModel.Loads.DeadPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDead[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                     }
                     //Case 2. Dead+Live
                     if (_beamModel.UnitsVariables.Units == "us")
                     {
-                        _beamModel.OutputVariables.Deflection[2, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDeadPlusLive[6] / 144) * 12;
+                        _beamModel.OutputVariables.Deflection[2, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDeadPlusLive[6] / 144) * 12;
                         _beamModel.OutputVariables.Deflection[2, 6] -= _beamModel.OutputVariables.Deflection[1, 6];
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[2, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[2, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[2, 6] -= _beamModel.OutputVariables.Deflection[1, 6];
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[2, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[2, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[2, 6] -= _beamModel.OutputVariables.Deflection[1, 6];
                     }
                     //Case 3. Dead + Live roof
@@ -517,17 +517,17 @@ namespace BeamManager.Services
                     //Case 7. Dead + live sustained
                     if (_beamModel.UnitsVariables.Units == "us")
                     {
-                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 144) * _beamModel.Loads.DeflectionFactor * 12;
+                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 144) * _beamModel.Loads.DeflectionFactor * 12;
                         _beamModel.OutputVariables.Deflection[7, 6] -= _beamModel.OutputVariables.Deflection[1, 6];
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[7, 6] -= _beamModel.OutputVariables.Deflection[1, 6];
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[7, 6] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 6] + _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[7, 6] -= _beamModel.OutputVariables.Deflection[1, 6];
                     }
                     //Case 8. 50% LT + Dead
@@ -539,30 +539,30 @@ namespace BeamManager.Services
                     //Case 1. Dead
                     if (_beamModel.UnitsVariables.Units == "us")
                     {
-                        _beamModel.OutputVariables.Deflection[1, 7] = ((_beamModel.Loads.DeadPercent / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[7] / 144) * 12;
+                        _beamModel.OutputVariables.Deflection[1, 7] = ((_beamModel.Loads.DeadPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[7] / 144) * 12;
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[1, 7] = ((_beamModel.Loads.DeadPercent / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDead[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[1, 7] = ((_beamModel.Loads.DeadPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDead[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[1, 7] = ((_beamModel.Loads.DeadPercent / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDead[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[1, 7] = ((_beamModel.Loads.DeadPercent / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7])) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDead[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                     }
                     //Case 2. Dead+Live
                     if (_beamModel.UnitsVariables.Units == "us")
                     {
-                        _beamModel.OutputVariables.Deflection[2, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDeadPlusLive[7] / 144) * _beamModel.Loads.DeflectionFactor * 12;
+                        _beamModel.OutputVariables.Deflection[2, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDeadPlusLive[7] / 144) * _beamModel.Loads.DeflectionFactor * 12;
                         _beamModel.OutputVariables.Deflection[2, 7] -= _beamModel.OutputVariables.Deflection[1, 7];
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[2, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[2, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[2, 7] -= _beamModel.OutputVariables.Deflection[1, 7];
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[2, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[2, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[2, 7] -= _beamModel.OutputVariables.Deflection[1, 7];
                     }
                     //Case 3. Dead + Live roof
@@ -570,17 +570,17 @@ namespace BeamManager.Services
                     //Case 7. Dead + live sustained
                     if (_beamModel.UnitsVariables.Units == "us")
                     {
-                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 144) * _beamModel.Loads.DeflectionFactor * 12;
+                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 144) * _beamModel.Loads.DeflectionFactor * 12;
                         _beamModel.OutputVariables.Deflection[7, 7] -= _beamModel.OutputVariables.Deflection[1, 7];
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[7, 7] -= _beamModel.OutputVariables.Deflection[1, 7];
                     }
                     else
                     {
-                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
+                        _beamModel.OutputVariables.Deflection[7, 7] = ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / 100) * (_beamModel.OutputVariables.MaxDelta[1, 7] - _beamModel.OutputVariables.SlopeRight[1, 1, _beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec / 1000 * _beamModel.OutputVariables.IeffAvgLiveSustained[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                         _beamModel.OutputVariables.Deflection[7, 7] -= _beamModel.OutputVariables.Deflection[1, 7];
                     }
                     //Case 8. 50% LT + Dead

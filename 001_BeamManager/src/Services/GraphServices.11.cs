@@ -117,5 +117,26 @@ namespace BeamManager.Services
             // GDI+ handle.
             return path;
         }
+
+        /// <summary>
+        /// The shear twin of MomentDiagram: the same closed outline through stations 0 to 57 of
+        /// the span SpanTest, drawn from _Vu for the combination CombInDiagramsIndex.
+        /// </summary>
+        public GraphicsPath ShearDiagram(BeamModel _beamModel, double factor, double factorV, ref Rectangle box, int zeroLine)
+        {
+            var points = new Point[61];
+            var types = new byte[61];
+            points[0] = new Point(box.Left, zeroLine);
+            for (int i = 0; i <= 57; i++)
+            {
+                points[i + 1] = new Point(box.Left + Convert.ToInt32(_beamModel.OutputVariables.XPoint[i, _beamModel.OutputVariables.SpanTest] * factor),
+                    zeroLine - Convert.ToInt32(_beamModel.OutputVariables._Vu[i, _beamModel.OutputVariables.CombInDiagramsIndex, _beamModel.OutputVariables.SpanTest] * factorV));
+            }
+            points[59] = new Point(points[58].X, zeroLine);
+            points[60] = points[0];
+            for (int i = 1; i < 61; i++)
+                types[i] = 1;
+            return new GraphicsPath(points, types);
+        }
     }
 }

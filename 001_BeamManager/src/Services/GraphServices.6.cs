@@ -270,8 +270,9 @@ namespace BeamManager.Services
                 }
                 else if (segment == 7)
                 {
-                    // A right-cantilever view shows reaction index 6 at its left end.
-                    DrawReaction(_beamModel, graphics, labelFont, centerFormat, 6, beamRect.Left + 10, reactionY);
+                    // A right-cantilever view shows its root support, reaction index
+                    // NumberOfSupports, at its left end.
+                    DrawReaction(_beamModel, graphics, labelFont, centerFormat, _beamModel.Geometry.NumberOfSupports, beamRect.Left + 10, reactionY);
                 }
                 else
                 {

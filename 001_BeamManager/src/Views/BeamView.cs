@@ -1,0 +1,6 @@
+namespace BeamManager.Views
+{
+    public partial class BeamView : System.Windows.Forms.Form
+    {
+    }
+}
