@@ -123,6 +123,12 @@ namespace Combinations
 		{
 			// The button's DialogResult closes the form.
 			AssignValues();
+			// Only a custom code unlocks the tables: their cells are then the user's own factors.
+			if (tableLayoutPanel_Service.Enabled)
+			{
+				Array.Copy(ServiceFactors, ServiceFactors_UserDefined, ServiceFactors_UserDefined.Length);
+				Array.Copy(FactoredFactors, FactoredFactors_UserDefined, FactoredFactors_UserDefined.Length);
+			}
 		}
 
 		/// <summary>

@@ -488,7 +488,7 @@ namespace BeamManager.Models
 
 		public double[] FactorB_PreFull { get; set; } = new double[8];
 
-		public double[] Lambda { get; set; } = new double[8];
+		public double[] Lambda { get; set; } = { 0, 2, 2, 2, 2, 2, 2, 2 };
 
 		public double[] AllowDelta_LDelta_A { get; set; } = new double[8];
 

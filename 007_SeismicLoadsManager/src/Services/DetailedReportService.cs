@@ -61,7 +61,7 @@ namespace SeismicLoadsManager.Services
             e.Graphics.DrawString("  ,  1.0 sec spectral response acceleration parameter", fontTimesNewRoman8, System.Drawing.Brushes.Black, 80, 40);
             e.Graphics.TranslateTransform(0f, 20f);
             e.Graphics.DrawString("Sms = ", fontTimesNewRoman8, System.Drawing.Brushes.Black, 20, 40);
-            e.Graphics.DrawString(_seismicLoadsModel.Seismic.Ss.ToString("F3"), fontTimesNewRoman8, System.Drawing.Brushes.Blue, 60, 40);
+            e.Graphics.DrawString(_seismicLoadsModel.Seismic.Sms.ToString("F3"), fontTimesNewRoman8, System.Drawing.Brushes.Blue, 60, 40);
             e.Graphics.DrawString("  ,  short adjusted spectral response acceleration parameter", fontTimesNewRoman8, System.Drawing.Brushes.Black, 90, 40);
             if (_seismicLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 e.Graphics.DrawString("ASCE 11.4.3", fontTimesNewRoman8, System.Drawing.Brushes.DarkRed, widthLine, 40, formatRight);
@@ -69,7 +69,7 @@ namespace SeismicLoadsManager.Services
                 e.Graphics.DrawString("ASCE 11.4.4", fontTimesNewRoman8, System.Drawing.Brushes.DarkRed, widthLine, 40, formatRight);
             e.Graphics.TranslateTransform(0f, 20f);
             e.Graphics.DrawString("Sm₁ = ", fontTimesNewRoman8, System.Drawing.Brushes.Black, 20, 40);
-            e.Graphics.DrawString(_seismicLoadsModel.Seismic.S1.ToString("F3"), fontTimesNewRoman8, System.Drawing.Brushes.Blue, 60, 40);
+            e.Graphics.DrawString(_seismicLoadsModel.Seismic.Sm1.ToString("F3"), fontTimesNewRoman8, System.Drawing.Brushes.Blue, 60, 40);
             e.Graphics.DrawString("  ,  1.0 sec adjusted spectral response acceleration parameter", fontTimesNewRoman8, System.Drawing.Brushes.Black, 90, 40);
             e.Graphics.TranslateTransform(0f, 20f);
             e.Graphics.DrawString("Sds = 2/3 * Sms = ", fontTimesNewRoman8, System.Drawing.Brushes.Black, 20, 40);

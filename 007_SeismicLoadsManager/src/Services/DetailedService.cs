@@ -126,7 +126,7 @@ namespace SeismicLoadsManager.Services
             g.TranslateTransform(0, 20);
 
             g.DrawString("Sms = ", fontNormal, Brushes.Black, 20, 40);
-            g.DrawString(_seismicLoadsModel.Seismic.Ss.ToString("F3"), fontNormal, Brushes.Blue, 60, 40);
+            g.DrawString(_seismicLoadsModel.Seismic.Sms.ToString("F3"), fontNormal, Brushes.Blue, 60, 40);
             g.DrawString("  ,  short adjusted spectral response acceleration parameter", fontNormal, Brushes.Black, 90, 40);
 
             if (_seismicLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
@@ -143,7 +143,7 @@ namespace SeismicLoadsManager.Services
             g.TranslateTransform(0, 20);
 
             g.DrawString("Sm₁ = ", fontNormal, Brushes.Black, 20, 40);
-            g.DrawString(_seismicLoadsModel.Seismic.S1.ToString("F3"), fontNormal, Brushes.Blue, 60, 40);
+            g.DrawString(_seismicLoadsModel.Seismic.Sm1.ToString("F3"), fontNormal, Brushes.Blue, 60, 40);
             g.DrawString("  ,  1.0 sec adjusted spectral response acceleration parameter", fontNormal, Brushes.Black, 90, 40);
 
 

@@ -318,8 +318,8 @@ namespace SnowLoadsManager.Services
             else
             {
                 // Under 7-16 the surcharge applies only for low ground snow at PgLimit or below,
-                // and slopes under 1.1 degrees.
-                if (_snowLoadsModel.Snow.Pg <= PgLimit && _snowLoadsModel.Calculations.SlopeAngle < 1.1)
+                // and slopes under W/50 degrees.
+                if (_snowLoadsModel.Snow.Pg <= PgLimit && _snowLoadsModel.Calculations.SlopeAngle < _snowLoadsModel.Building.W / _snowLoadsModel.UnitsVariables.UnitDividerFeet / 50)
                 {
                     if (_snowLoadsModel.UnitsVariables.Units == "us")
                     {

@@ -156,13 +156,13 @@ namespace WindLoadsManager.Services
             e.Graphics.DrawString("Building length  L = ", regularText, Brushes.Black, 300, 40);
             e.Graphics.DrawString(_windLoadsModel.Building.L.ToString("F2") + " " + _windLoadsModel.UnitsVariables.Feet + "  (parallel to ridge)", regularText, Brushes.Blue, 405, 40);
             e.Graphics.TranslateTransform(0, 20);
-            // Gable roofs print the run as L / 2 and all other roof types use L. The SlopeAngle
+            // Gable roofs print the run as B / 2 and all other roof types use B. The SlopeAngle
             // shown comes from Calculations, not from this text.
             if (_windLoadsModel.Building.RoofType == "Gable")
             {
                 e.Graphics.DrawString("Roof slope = ", regularText, Brushes.Black, 20, 40);
-                e.Graphics.DrawString("ATan ((hr - he) / (L / 2)) = ", italicText, Brushes.Black, 90, 40);
-                e.Graphics.DrawString("ATan ((" + _windLoadsModel.Building.Hr.ToString("F2") + " - " + _windLoadsModel.Building.He.ToString("F2") + ") / (" + _windLoadsModel.Building.L.ToString("F2") + " / 2)) = " + _windLoadsModel.Calculations.SlopeAngle.ToString("F1") + " deg", regularText, Brushes.Black, 225, 40);
+                e.Graphics.DrawString("ATan ((hr - he) / (B / 2)) = ", italicText, Brushes.Black, 90, 40);
+                e.Graphics.DrawString("ATan ((" + _windLoadsModel.Building.Hr.ToString("F2") + " - " + _windLoadsModel.Building.He.ToString("F2") + ") / (" + _windLoadsModel.Building.B.ToString("F2") + " / 2)) = " + _windLoadsModel.Calculations.SlopeAngle.ToString("F1") + " deg", regularText, Brushes.Black, 225, 40);
                 // The comparison uses the unrounded angle while the text shows one decimal place.
                 // An angle of 10.04 prints as 10.0 but still reports "> 10 deg".
                 if (_windLoadsModel.Calculations.SlopeAngle > 10)
@@ -177,8 +177,8 @@ namespace WindLoadsManager.Services
             else
             {
                 e.Graphics.DrawString("Roof slope = ", regularText, Brushes.Black, 20, 40);
-                e.Graphics.DrawString("ATan ((hr - he) / L) = ", italicText, Brushes.Black, 90, 40);
-                e.Graphics.DrawString("ATan ((" + _windLoadsModel.Building.Hr.ToString("F2") + " - " + _windLoadsModel.Building.He.ToString("F2") + ") / " + _windLoadsModel.Building.L.ToString("F2") + ") = " + _windLoadsModel.Calculations.SlopeAngle.ToString("F1") + " deg", regularText, Brushes.Black, 205, 40);
+                e.Graphics.DrawString("ATan ((hr - he) / B) = ", italicText, Brushes.Black, 90, 40);
+                e.Graphics.DrawString("ATan ((" + _windLoadsModel.Building.Hr.ToString("F2") + " - " + _windLoadsModel.Building.He.ToString("F2") + ") / " + _windLoadsModel.Building.B.ToString("F2") + ") = " + _windLoadsModel.Calculations.SlopeAngle.ToString("F1") + " deg", regularText, Brushes.Black, 205, 40);
                 if (_windLoadsModel.Calculations.SlopeAngle > 10)
                 {
                     e.Graphics.DrawString("> 10 deg", regularText, Brushes.Black, 420, 40);
@@ -995,9 +995,9 @@ namespace WindLoadsManager.Services
                 e.Graphics.DrawString("ASCE Fig 30.3-2", regularText, Brushes.DarkRed, ancho, 100, farAlignment);
             }
 
-            // This block runs only for the exact string "ASCE 7-16". Any other non-7-22 code
+            // This block runs only for the exact string "ASCE 7-10/16". Any other non-7-22 code
             // string prints no GCp labels here.
-            if (_windLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-16")
+            if (_windLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-10/16")
             {
                 e.Graphics.DrawString("GCp Zone 1,2,3 (+) = ", regularText, Brushes.Black, 20, 40);
                 e.Graphics.DrawString(_windLoadsModel.Calculations.GCp_1_Pos.ToString("F2"), regularText, Brushes.Black, 160, 40, farAlignment);

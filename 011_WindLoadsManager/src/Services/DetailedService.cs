@@ -927,7 +927,7 @@ namespace WindLoadsManager.Services
                 g.DrawString("ASCE Fig 30.3-2", f1, System.Drawing.Brushes.DarkRed, borderX, 80, format1);
                 g.DrawString("ASCE Fig 30.3-2", f1, System.Drawing.Brushes.DarkRed, borderX, 100, format1);
             }
-            if (_windLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-16")
+            if (_windLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-10/16")
             {
                 g.DrawString("GCp Zone 1,2,3 (+) = ", f1, System.Drawing.Brushes.Black, 20, 40);
                 g.DrawString(_windLoadsModel.Calculations.GCp_1_Pos.ToString("F2"), f1, System.Drawing.Brushes.Black, 160, 40, format1);
