@@ -18,7 +18,7 @@ namespace Suite.Tests
         [Fact]
         public void EquivalentLateralForceOnAThreeStoryBuilding()
         {
-            var view = new SeismicLoadsView("y", null);
+            var view = new SeismicLoadsView("y", Views.Watermark);
             var model = view.Model;
             model.Seismic.Sms = 1.2;
             model.Seismic.Sm1 = 0.6;
@@ -47,6 +47,7 @@ namespace Suite.Tests
             Assert.Equal("35", model.Geometry.Hn_LimitLabel);
             Assert.Equal(35, model.Geometry.Hn_Limit);
             Assert.NotNull(model.GraphImages.GraphImage_Elevation);
+            Assert.Equal(4, Views.PreviewPages(view));
         }
 
         [Fact]

@@ -10,7 +10,7 @@ namespace Suite.Tests
     {
         private static SnowLoadsView View(string designCode)
         {
-            var view = new SnowLoadsView("y", null);
+            var view = new SnowLoadsView("y", Views.Watermark);
             view.document.designCode = designCode;
             return view;
         }
@@ -27,6 +27,7 @@ namespace Suite.Tests
             Assert.Equal(8, calculations.Prs);
             Assert.Equal(25.325, calculations.Ps, 9);
             Assert.NotNull(view.Model.GraphImages.GraphImage_Step);
+            Assert.Equal(4, Views.PreviewPages(view));
         }
 
         [Fact]
@@ -80,7 +81,7 @@ namespace Suite.Tests
             try
             {
                 View("ASCE 7-22").ApplyCriteria(new Criteria { designCode = "ASCE 7-16", saveDefault = "y" });
-                Assert.Equal("ASCE 7-16", new SnowLoadsView("y", null).document.designCode);
+                Assert.Equal("ASCE 7-16", new SnowLoadsView("y", Views.Watermark).document.designCode);
             }
             finally
             {

@@ -10,7 +10,7 @@ namespace Suite.Tests
     {
         private static WindLoadsView View(string designCode)
         {
-            var view = new WindLoadsView("y", null);
+            var view = new WindLoadsView("y", Views.Watermark);
             view.document.DesignCode = designCode;
             return view;
         }
@@ -27,6 +27,7 @@ namespace Suite.Tests
             Assert.Equal(31.3769, calculations.qh, 4);
             Assert.Equal(-39.1521, calculations.Pressure_1_Neg, 4);
             Assert.NotNull(view.Model.GraphImages.GraphImage_Plan);
+            Assert.Equal(6, Views.PreviewPages(view));
         }
 
         [Fact]

@@ -157,7 +157,7 @@ namespace SeismicLoadsManager.Views
         /// <summary>
         /// Each page method draws its footer, sets HasMorePages and moves page on.
         /// </summary>
-        public void printDocument_PrintPage(object sender, PrintPageEventArgs e)
+        private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             var report = new DetailedReportService();
             report.Header(e, Model);
