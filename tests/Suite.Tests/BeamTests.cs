@@ -1,19 +1,18 @@
 using System.Windows.Forms;
 using BeamManager.Models;
 using BeamManager.Services;
+using BeamManager.Views;
 using Xunit;
 
 namespace Suite.Tests
 {
     public class BeamTests
     {
-        internal static readonly string[] Segments = { "All Spans", "Span 1", "Span 2", "Span 3", "Span 4", "Span 5", "Left Cantilever", "Right Cantilever" };
-
         /// <summary>
         /// Two 10 ft spans on three pinned supports, a uniform dead load of 1000 psf over a 1 ft
         /// width (1 k/ft) on both, as the trial runs it.
         /// </summary>
-        internal static BeamModel TwoSpanBeam()
+        private static BeamModel TwoSpanBeam()
         {
             var model = new BeamModel();
             model.GlobalVariables.Demo = "y";
@@ -30,20 +29,21 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void TwoSpanContinuousBeamUnderUniformLoad()
+        public void TwoSpanContinuousBeamUnderFactoredLoads()
         {
             var model = TwoSpanBeam();
+            model.Loads.Asd = "n";
             var service = new CalculationsService();
             service.LoadCombinations(model, new ComboBox());
-            service.Calcs(model, Segments);
+            service.Calcs(model, BeamView.Segments);
             // Interior support: -wL^2/8 = -12.5 k-ft; reactions 3wL/8 = 3.75 and 10wL/8 = 12.5 k.
             Assert.Equal(-12.5, model.OutputVariables.M_Support[2, 1], 6);
             Assert.Equal(3.75, model.OutputVariables.R[1, 1], 6);
             Assert.Equal(12.5, model.OutputVariables.R[2, 1], 6);
             Assert.Equal(3.75, model.OutputVariables.R[3, 1], 6);
-            // The default ASCE 7-22 service combination 1 is D + L.
-            Assert.Equal("D+L", model.CombinationsVariables.ComboService[1]);
-            Assert.Equal(12.5, model.OutputVariables.Ru[2, 1], 6);
+            // The default ASCE 7-22 factored combination 1 is 1.4D.
+            Assert.Equal("1.4D", model.CombinationsVariables.Combo[1]);
+            Assert.Equal(1.4 * 12.5, model.OutputVariables.Ru[2, 1], 6);
         }
     }
 }

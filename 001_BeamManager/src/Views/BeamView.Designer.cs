@@ -359,7 +359,7 @@ namespace BeamManager.Views
         private System.Windows.Forms.Label label_Units;
         private System.Windows.Forms.ComboBox comboBox_Units;
         private System.Windows.Forms.Label label_DeflectionFactor;
-        private System.Windows.Forms.TextBox textBox_DeflectionFactor;
+        internal System.Windows.Forms.TextBox textBox_DeflectionFactor;
         private System.Windows.Forms.Button button_Combinations;
         private System.Windows.Forms.Button button_Calculate;
         private System.Windows.Forms.Button button_PrintPreview;
@@ -376,7 +376,7 @@ namespace BeamManager.Views
         private System.Windows.Forms.PictureBox pictureBox_Shear;
         private System.Windows.Forms.TabPage tabPage_Moment;
         private System.Windows.Forms.PictureBox pictureBox_Moment;
-        private System.Windows.Forms.DataGridView dataGridView_Loads;
+        internal System.Windows.Forms.DataGridView dataGridView_Loads;
         private System.Windows.Forms.DataGridViewComboBoxColumn column_Span;
         private System.Windows.Forms.DataGridViewComboBoxColumn column_Kind;
         private System.Windows.Forms.DataGridViewComboBoxColumn column_Case;
