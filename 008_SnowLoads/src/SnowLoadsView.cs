@@ -103,6 +103,11 @@ namespace SnowLoads
             }
         }
 
+        /// <summary>
+        /// Mono's libgdiplus paints no 24-bit bitmap on screen, so a 32-bit copy is shown.
+        /// </summary>
+        private static Image OnScreen(Image image) => image == null ? null : new Bitmap(image);
+
         public void Calculate()
         {
             AssignValues();
@@ -119,16 +124,16 @@ namespace SnowLoads
             images.GraphImage_AtProjection = building.AtProjectionIncluded ? graphs.Graph_AtProjection(Model, currentDPI) : null;
             images.GraphImage_Adjacent = building.AtAdjacentIncluded ? graphs.Graph_Adjacent(Model, currentDPI) : null;
             images.GraphImage_AtAdjacent = building.AtAdjacentIncluded ? graphs.Graph_AtAdjacent(Model, currentDPI) : null;
-            pictureBox_Step.Image = images.GraphImage_Step;
-            pictureBox_PM.Image = images.GraphImage_PM;
-            pictureBox_AtStep.Image = images.GraphImage_AtStep;
-            pictureBox_Parapet.Image = images.GraphImage_Parapet;
-            pictureBox_AtParapet.Image = images.GraphImage_AtParapet;
-            pictureBox_Projection.Image = images.GraphImage_Projection;
-            pictureBox_AtProjection.Image = images.GraphImage_AtProjection;
-            pictureBox_Adjacent.Image = images.GraphImage_Adjacent;
-            pictureBox_AtAdjacent.Image = images.GraphImage_AtAdjacent;
-            pictureBox_Sheet.Image = new DetailedService().Detailed(Model, currentDPI);
+            pictureBox_Step.Image = OnScreen(images.GraphImage_Step);
+            pictureBox_PM.Image = OnScreen(images.GraphImage_PM);
+            pictureBox_AtStep.Image = OnScreen(images.GraphImage_AtStep);
+            pictureBox_Parapet.Image = OnScreen(images.GraphImage_Parapet);
+            pictureBox_AtParapet.Image = OnScreen(images.GraphImage_AtParapet);
+            pictureBox_Projection.Image = OnScreen(images.GraphImage_Projection);
+            pictureBox_AtProjection.Image = OnScreen(images.GraphImage_AtProjection);
+            pictureBox_Adjacent.Image = OnScreen(images.GraphImage_Adjacent);
+            pictureBox_AtAdjacent.Image = OnScreen(images.GraphImage_AtAdjacent);
+            pictureBox_Sheet.Image = OnScreen(new DetailedService().Detailed(Model, currentDPI));
         }
 
         private void button_Calculate_Click(object sender, EventArgs e)

@@ -89,6 +89,11 @@ namespace WindLoads
             }
         }
 
+        /// <summary>
+        /// Mono's libgdiplus paints no 24-bit bitmap on screen, so a 32-bit copy is shown.
+        /// </summary>
+        private static Image OnScreen(Image image) => image == null ? null : new Bitmap(image);
+
         public void Calculate()
         {
             AssignValues();
@@ -99,9 +104,9 @@ namespace WindLoads
             images.GraphImage_Elevation = graphs.Graph_Elevation(Model, currentDPI);
             images.GraphImage_Plan_White = graphs.Graph_Plan_White(Model, currentDPI);
             images.GraphImage_Elevation_White = graphs.Graph_Elevation_White(Model, currentDPI);
-            pictureBox_Plan.Image = images.GraphImage_Plan;
-            pictureBox_Elevation.Image = images.GraphImage_Elevation;
-            pictureBox_Sheet.Image = new DetailedService().Detailed(Model, currentDPI);
+            pictureBox_Plan.Image = OnScreen(images.GraphImage_Plan);
+            pictureBox_Elevation.Image = OnScreen(images.GraphImage_Elevation);
+            pictureBox_Sheet.Image = OnScreen(new DetailedService().Detailed(Model, currentDPI));
         }
 
         private void button_Calculate_Click(object sender, EventArgs e)

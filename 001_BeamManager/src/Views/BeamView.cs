@@ -191,6 +191,11 @@ namespace BeamManager.Views
             }
         }
 
+        /// <summary>
+        /// Mono's libgdiplus paints no 24-bit bitmap on screen, so a 32-bit copy is shown.
+        /// </summary>
+        private static Image OnScreen(Image image) => image == null ? null : new Bitmap(image);
+
         public void Calculate()
         {
             calculated = false;
@@ -221,10 +226,10 @@ namespace BeamManager.Views
             images.GraphImage_ShearDiagram = graphs.Graph12(Model, currentDPI);
             images.GraphImage_MomentDiagram = graphs.Graph13(Model, currentDPI);
             images.GraphImage_BeamElevation = graphs.Graph14(Model, currentDPI);
-            pictureBox_Shear.Image = images.GraphImage_ShearDiagram;
-            pictureBox_Moment.Image = images.GraphImage_MomentDiagram;
-            pictureBox_Elevation.Image = images.GraphImage_BeamElevation;
-            pictureBox_Sheet.Image = new CondensedService().Condensed(Model, currentDPI);
+            pictureBox_Shear.Image = OnScreen(images.GraphImage_ShearDiagram);
+            pictureBox_Moment.Image = OnScreen(images.GraphImage_MomentDiagram);
+            pictureBox_Elevation.Image = OnScreen(images.GraphImage_BeamElevation);
+            pictureBox_Sheet.Image = OnScreen(new CondensedService().Condensed(Model, currentDPI));
         }
 
         private void comboBox_Diagrams_SelectedIndexChanged(object sender, EventArgs e)

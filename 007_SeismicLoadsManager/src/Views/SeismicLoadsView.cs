@@ -115,6 +115,11 @@ namespace SeismicLoadsManager.Views
             }
         }
 
+        /// <summary>
+        /// Mono's libgdiplus paints no 24-bit bitmap on screen, so a 32-bit copy is shown.
+        /// </summary>
+        private static Image OnScreen(Image image) => image == null ? null : new Bitmap(image);
+
         public void Calculate()
         {
             SetUnitLabels();
@@ -133,8 +138,8 @@ namespace SeismicLoadsManager.Views
             Model.Geometry.Hn_LimitLabel = label;
             Model.Geometry.Hn_Limit = limit;
             Model.GraphImages.GraphImage_Elevation = new GraphServices().Graph_SeismicLoads(Model, currentDPI);
-            pictureBox_Elevation.Image = Model.GraphImages.GraphImage_Elevation;
-            pictureBox_Sheet.Image = new DetailedService().Detailed(Model, currentDPI);
+            pictureBox_Elevation.Image = OnScreen(Model.GraphImages.GraphImage_Elevation);
+            pictureBox_Sheet.Image = OnScreen(new DetailedService().Detailed(Model, currentDPI));
         }
 
         private void button_Calculate_Click(object sender, EventArgs e)
