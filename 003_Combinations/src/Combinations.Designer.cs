@@ -349,7 +349,7 @@ namespace Combinations
             // 
             // OKbutton
             // 
-            this.OKbutton.Location = new System.Drawing.Point(600, 476);
+            this.OKbutton.Location = new System.Drawing.Point(604, 440);
             this.OKbutton.Name = "OKbutton";
             this.OKbutton.Size = new System.Drawing.Size(75, 23);
             this.OKbutton.TabIndex = 9;
@@ -360,7 +360,7 @@ namespace Combinations
             // 
             // Cancelbutton
             // 
-            this.Cancelbutton.Location = new System.Drawing.Point(717, 476);
+            this.Cancelbutton.Location = new System.Drawing.Point(717, 440);
             this.Cancelbutton.Name = "Cancelbutton";
             this.Cancelbutton.Size = new System.Drawing.Size(75, 23);
             this.Cancelbutton.TabIndex = 10;
@@ -374,7 +374,7 @@ namespace Combinations
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.CancelButton = this.Cancelbutton;
-            this.ClientSize = new System.Drawing.Size(804, 511);
+            this.ClientSize = new System.Drawing.Size(804, 496);
             this.ControlBox = false;
             this.Controls.Add(this.label_Service);
             this.Controls.Add(this.label_Factored);
