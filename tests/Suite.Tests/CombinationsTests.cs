@@ -1,4 +1,9 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BeamManager.Models;
+using BeamManager.Services;
 using Xunit;
 
 namespace Suite.Tests
@@ -51,6 +56,31 @@ namespace Suite.Tests
             Assert.Equal(dlg.ServiceFactors_UserDefined, dlg.ServiceFactors);
             Assert.Equal(new[] { 1.3, 0, 0, 0, 0, 0 }, Row(dlg.FactoredFactors, 0));
             Assert.Equal(1.1, dlg.FactoredFactors[11, 4]);
+        }
+
+        [Fact]
+        public void LiveLoadRadioButtonSetsF1AndRefillsTheCells()
+        {
+            var dlg = Populated("ASCE 7-22", "0.5");
+            ((RadioButton)dlg.Controls.Find("radioButton_LL1", true)[0]).Checked = true;
+            dlg.AssignValues();
+            Assert.Equal("1.0", dlg.F1);
+            Assert.Equal(1.0, dlg.FactoredFactors[3, 1]);
+        }
+
+        [Fact]
+        public void CustomFactorsEditedInTheBeamsDialogGoBackToTheBeam()
+        {
+            var model = new BeamModel();
+            model.CriteriaVariables.CombinationsCode = "Custom";
+            new CalculationsService().LoadCombinations(model, new ComboBox());
+            var dlg = model.Calculations.CombDlg;
+            ((TextBox)dlg.Controls.Find("textBox_1D", true)[0]).Text = "1.1";
+            ((TextBox)dlg.Controls.Find("textBox_12W_Factored", true)[0]).Text = "1.6";
+            typeof(Combinations.Combinations).GetMethod("OKbutton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(dlg, new object[] { null, EventArgs.Empty });
+            Assert.Equal(1.1, model.CombinationsVariables.ServiceFactors_UserDefined[0, 0]);
+            Assert.Equal(1.6, model.CombinationsVariables.FactoredFactors_UserDefined[11, 4]);
         }
     }
 }
