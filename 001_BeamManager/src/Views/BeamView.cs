@@ -248,6 +248,8 @@ namespace BeamManager.Views
         /// </summary>
         private void button_Combinations_Click(object sender, EventArgs e)
         {
+            // The combinations are set up anew, so the diagrams wait for the next Calculate.
+            calculated = false;
             SetUnitLabels();
             calculationsService.LoadCombinations(Model, comboBox_Combination);
             if (Model.Calculations.CombDlg.ShowDialog(this) == DialogResult.OK)
