@@ -158,7 +158,7 @@ namespace BeamManager.Views
             this.comboBox_Segment.Size = new System.Drawing.Size(120, 23);
             this.comboBox_Segment.TabIndex = 8;
             this.comboBox_Segment.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_Segment.Items.AddRange(new object[] { "All Spans", "Span 1", "Span 2", "Span 3", "Span 4", "Span 5", "Left Cantilever", "Right Cantilever" });
+            this.comboBox_Segment.Items.AddRange(Segments);
             this.comboBox_Segment.SelectedIndexChanged += new System.EventHandler(this.comboBox_Diagrams_SelectedIndexChanged);
             // 
             // propertyGrid
