@@ -38,6 +38,17 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ClearedNumberCellCountsAsZero()
+        {
+            // A cell typed into and cleared holds "" rather than null.
+            var view = View(2, new object[] { "Span 1", "Uniform", "D", 1000.0, "", 0.0, 10.0, 1.0 });
+            view.Calculate();
+            // Simple span under 1 k/ft: wL/2 = 5 k at each support.
+            Assert.Equal(5, view.Model.OutputVariables.R[1, 1], 6);
+            Assert.Equal(5, view.Model.OutputVariables.R[2, 1], 6);
+        }
+
+        [Fact]
         public void PrecombinedLoadIsSplitByDeadAndLivePercent()
         {
             var view = View(2, new object[] { "Span 1", "Uniform", "Pre-combined", 1000.0, 0.0, 0.0, 10.0, 1.0 });

@@ -79,7 +79,7 @@ namespace BeamManager.Views
         /// <summary>
         /// Writes the load table into the Loads arrays. Each row takes the next load slot (1 to 6)
         /// of its kind on its span; a pre-combined row goes into the _Precomb arrays, and any such
-        /// row makes the loads pre-combined.
+        /// row makes the loads pre-combined. An empty number cell, or one that is not a number, is 0.
         /// </summary>
         private void AssignLoads()
         {
@@ -98,7 +98,7 @@ namespace BeamManager.Views
                 int span = column_Span.Items.IndexOf(row.Cells[0].Value) + 1;
                 int kind = column_Kind.Items.IndexOf(row.Cells[1].Value);
                 int loadCase = column_Case.Items.IndexOf(row.Cells[2].Value) + 1;
-                double[] v = Enumerable.Range(3, 5).Select(c => Convert.ToDouble(row.Cells[c].Value ?? 0.0)).ToArray();
+                double[] v = Enumerable.Range(3, 5).Select(c => double.TryParse(Convert.ToString(row.Cells[c].Value), out double x) ? x : 0).ToArray();
                 int z = ++slots[kind, span];
                 bool precombined = loadCase == 7;
                 if (precombined)
