@@ -319,6 +319,7 @@ namespace Combinations
             this.button_Save.TabIndex = 5;
             this.button_Save.Text = "Save";
             this.button_Save.UseVisualStyleBackColor = true;
+            this.button_Save.Click += new System.EventHandler(this.button_Save_Click);
             // 
             // button_Retrieve
             // 
@@ -328,6 +329,7 @@ namespace Combinations
             this.button_Retrieve.TabIndex = 6;
             this.button_Retrieve.Text = "Retrieve";
             this.button_Retrieve.UseVisualStyleBackColor = true;
+            this.button_Retrieve.Click += new System.EventHandler(this.button_Retrieve_Click);
             // 
             // button_Save2
             // 
@@ -337,6 +339,7 @@ namespace Combinations
             this.button_Save2.TabIndex = 7;
             this.button_Save2.Text = "Save";
             this.button_Save2.UseVisualStyleBackColor = true;
+            this.button_Save2.Click += new System.EventHandler(this.button_Save2_Click);
             // 
             // button_Retrieve2
             // 
@@ -346,6 +349,7 @@ namespace Combinations
             this.button_Retrieve2.TabIndex = 8;
             this.button_Retrieve2.Text = "Retrieve";
             this.button_Retrieve2.UseVisualStyleBackColor = true;
+            this.button_Retrieve2.Click += new System.EventHandler(this.button_Retrieve2_Click);
             // 
             // OKbutton
             // 

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -30,7 +32,7 @@ namespace Combinations
 			InitializeComponent();
 		}
 
-		private TextBox[,] ServiceCells => new TextBox[,]
+		internal TextBox[,] ServiceCells => new TextBox[,]
 		{
 			{ textBox_1D, textBox_1L, textBox_1LR, textBox_1S, textBox_1W, textBox_1E },
 			{ textBox_2D, textBox_2L, textBox_2LR, textBox_2S, textBox_2W, textBox_2E },
@@ -46,7 +48,7 @@ namespace Combinations
 			{ textBox_12D, textBox_12L, textBox_12LR, textBox_12S, textBox_12W, textBox_12E },
 			{ textBox_13D, textBox_13L, textBox_13LR, textBox_13S, textBox_13W, textBox_13E },
 		};
-		private TextBox[,] FactoredCells => new TextBox[,]
+		internal TextBox[,] FactoredCells => new TextBox[,]
 		{
 			{ textBox_1D_Factored, textBox_1L_Factored, textBox_1LR_Factored, textBox_1S_Factored, textBox_1W_Factored, textBox_1E_Factored },
 			{ textBox_2D_Factored, textBox_2L_Factored, textBox_2LR_Factored, textBox_2S_Factored, textBox_2W_Factored, textBox_2E_Factored },
@@ -100,6 +102,52 @@ namespace Combinations
 				for (int c = 0; c < 6; c++)
 					cells[r, c].Text = factors[r, c] == 0 ? "" : factors[r, c].ToString(CultureInfo.InvariantCulture);
 		}
+
+		/// <summary>
+		/// Writes a table's cells to a file, a line a row: the six factors separated by tabs, an
+		/// empty cell as 0.
+		/// </summary>
+		internal static void SaveCells(TextBox[,] cells, string fileName)
+		{
+			double[,] factors = ReadCells(cells, cells.GetLength(0));
+			File.WriteAllLines(fileName, Enumerable.Range(0, factors.GetLength(0)).Select(r =>
+				string.Join("\t", Enumerable.Range(0, 6).Select(c => factors[r, c].ToString(CultureInfo.InvariantCulture)))));
+		}
+
+		/// <summary>
+		/// Writes the factors of a file that SaveCells wrote back into a table's cells.
+		/// </summary>
+		internal static void RetrieveCells(TextBox[,] cells, string fileName)
+		{
+			string[] lines = File.ReadAllLines(fileName);
+			var factors = new double[lines.Length, 6];
+			for (int r = 0; r < lines.Length; r++)
+				for (int c = 0; c < 6; c++)
+					factors[r, c] = double.Parse(lines[r].Split('\t')[c], CultureInfo.InvariantCulture);
+			WriteCells(cells, factors);
+		}
+
+		private void Save(TextBox[,] cells)
+		{
+			using (var dialog = new SaveFileDialog())
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+					SaveCells(cells, dialog.FileName);
+		}
+
+		private void Retrieve(TextBox[,] cells)
+		{
+			using (var dialog = new OpenFileDialog())
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+					RetrieveCells(cells, dialog.FileName);
+		}
+
+		private void button_Save_Click(object sender, EventArgs e) => Save(ServiceCells);
+
+		private void button_Retrieve_Click(object sender, EventArgs e) => Retrieve(ServiceCells);
+
+		private void button_Save2_Click(object sender, EventArgs e) => Save(FactoredCells);
+
+		private void button_Retrieve2_Click(object sender, EventArgs e) => Retrieve(FactoredCells);
 
 		private void radioButton_LL1_CheckedChanged(object sender, EventArgs e)
 		{

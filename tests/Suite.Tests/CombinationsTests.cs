@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -56,6 +57,31 @@ namespace Suite.Tests
             Assert.Equal(dlg.ServiceFactors_UserDefined, dlg.ServiceFactors);
             Assert.Equal(new[] { 1.3, 0, 0, 0, 0, 0 }, Row(dlg.FactoredFactors, 0));
             Assert.Equal(1.1, dlg.FactoredFactors[11, 4]);
+        }
+
+        [Fact]
+        public void SavedCustomTableIsRetrievedIntoAFreshDialog()
+        {
+            var dlg = new Combinations.Combinations { CombinationsCode = "My own", F1 = "0.5" };
+            dlg.ServiceFactors_UserDefined[0, 0] = 1.3;
+            dlg.ServiceFactors_UserDefined[12, 5] = 0.7;
+            dlg.Populate();
+            dlg.AssignValues();
+            string file = Path.GetTempFileName();
+            try
+            {
+                Combinations.Combinations.SaveCells(dlg.ServiceCells, file);
+                var fresh = new Combinations.Combinations { CombinationsCode = "My own", F1 = "0.5" };
+                fresh.Populate();
+                Combinations.Combinations.RetrieveCells(fresh.ServiceCells, file);
+                fresh.AssignValues();
+                Assert.Equal(dlg.ServiceFactors, fresh.ServiceFactors);
+                Assert.Equal(0.7, fresh.ServiceFactors[12, 5]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
