@@ -73,8 +73,9 @@ namespace SnowLoads
         }
 
         /// <summary>
-        /// Copies the document into the model: the Snow and Building inputs by name, the design
-        /// code and the units, with the labels the services print for those units.
+        /// Copies the document into the model: the Snow and Building inputs by name, the report
+        /// header's fields, the design code and the units, with the labels the services print for
+        /// those units. The document's demo and key are not copied: Demo comes from the licence.
         /// </summary>
         private void AssignValues()
         {
@@ -85,6 +86,10 @@ namespace SnowLoads
                     property.SetValue(section, typeof(CalculationResult).GetProperty(property.Name).GetValue(document));
                 }
             }
+            GlobalVariables global = Model.GlobalVariables;
+            global.Project = document.project; global.Engineer = document.engineer; global.Description = document.description; global.CalcName = document.calcName;
+            global.CompanyName = document.companyName; global.IncludeCompanyName = document.includeCompanyName; global.Address = document.address; global.City = document.city;
+            global.Logo = document.logo; global.IncludeLogo = document.includeLogo;
             Model.CriteriaVariables.DesignCode = document.designCode;
             UnitsVariables units = Model.UnitsVariables;
             units.Units = document.Units;

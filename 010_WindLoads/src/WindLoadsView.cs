@@ -56,7 +56,9 @@ namespace WindLoads
 
         /// <summary>
         /// Copies the document into the model: the Wind and Building inputs it holds by name,
-        /// the design code and the units, with the labels the services print for those units.
+        /// the report header's fields, the design code and the units, with the labels the services
+        /// print for those units. The document's demo and key are not copied: Demo comes from the
+        /// licence.
         /// </summary>
         private void AssignValues()
         {
@@ -71,6 +73,10 @@ namespace WindLoads
                     }
                 }
             }
+            GlobalVariables global = Model.GlobalVariables;
+            global.Project = document.project; global.Engineer = document.engineer; global.Description = document.description; global.CalcName = document.calcName;
+            global.CompanyName = document.companyName; global.IncludeCompanyName = document.includeCompanyName; global.Address = document.address; global.City = document.city;
+            global.Logo = document.logo; global.IncludeLogo = document.includeLogo;
             Model.CriteriaVariables.DesignCode = document.DesignCode;
             UnitsVariables units = Model.UnitsVariables;
             units.Units = document.units;
@@ -97,6 +103,8 @@ namespace WindLoads
         public void Calculate()
         {
             AssignValues();
+            // Each run starts from new Calculations, so no coefficient of an earlier run stays.
+            Model.Calculations = new Calculations();
             new CalculationsService().Calcs(Model);
             var graphs = new GraphServices();
             GraphImages images = Model.GraphImages;

@@ -91,5 +91,16 @@ namespace Suite.Tests
                     File.WriteAllBytes(SnowLoadsView.DefaultFile, saved);
             }
         }
+
+        [Fact]
+        public void HeaderFieldsReachTheReportButDemoStays()
+        {
+            var view = View("ASCE 7-22");
+            view.document.project = "Warehouse";
+            view.document.demo = "n";
+            view.Calculate();
+            Assert.Equal("Warehouse", view.Model.GlobalVariables.Project);
+            Assert.Equal("y", view.Model.GlobalVariables.Demo);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using WindLoads;
 using Xunit;
 
@@ -64,6 +65,44 @@ namespace Suite.Tests
             // GCpi = +-0.55: p = 31.3769 * 0.85 * (-1.288 - 0.55) = -49.0202 psf.
             Assert.Equal(0.55, view.Model.Calculations.GCpi_Pos);
             Assert.Equal(-49.0202, view.Model.Calculations.Pressure_1_Neg, 4);
+        }
+
+        [Fact]
+        public void HeaderFieldsReachTheReportButDemoStays()
+        {
+            var view = View("ASCE 7-22");
+            view.document.project = "Warehouse";
+            view.document.demo = "n";
+            view.Calculate();
+            Assert.Equal("Warehouse", view.Model.GlobalVariables.Project);
+            Assert.Equal("y", view.Model.GlobalVariables.Demo);
+        }
+
+        [Fact]
+        public void SecondRunKeepsNoCoefficientOfTheFirst()
+        {
+            var view = View("ASCE 7-22");
+            view.Calculate();
+            Assert.Equal(-1.770, view.Model.Calculations.GCp_2_Neg, 3);
+            // A 14 deg gable (rise 5 over half of B = 40) under ASCE 7-10/16 uses zones 2e to 3r:
+            // zones 2, 3 and 1' are not set.
+            view.document.DesignCode = "ASCE 7-10/16";
+            view.document.Hr = 20;
+            view.Calculate();
+            Assert.Equal(0, view.Model.Calculations.GCp_2_Neg);
+            Assert.Equal(0, view.Model.Calculations.GCp_3_Neg);
+            Assert.Equal(0, view.Model.Calculations.GCp_1p_Neg);
+        }
+
+        [Fact]
+        public void SteepRoofInterpolatesZone3EToward90Degrees()
+        {
+            var view = View("ASCE 7-22");
+            // Rise 20 tan 60 over half of B = 40: 60 deg; GCpf = -0.53 + 0.05 * 15 / 45 = -0.51333.
+            view.document.Hr = 15 + 20 * Math.Sqrt(3);
+            view.Calculate();
+            Assert.Equal(60, view.Model.Calculations.SlopeAngle, 6);
+            Assert.Equal(-0.51333, view.Model.Calculations.GCpf_A_3E, 5);
         }
     }
 }

@@ -135,7 +135,7 @@ namespace WindLoadsManager.Services
                 _windLoadsModel.Calculations.GCpf_A_6 = 0;
                 _windLoadsModel.Calculations.GCpf_A_1E = 0.69;
                 _windLoadsModel.Calculations.GCpf_A_2E = 0.42 * (_windLoadsModel.Calculations.SlopeAngle - 45) / (90 - 45) + 0.27;
-                _windLoadsModel.Calculations.GCpf_A_3E = -1.01 * (_windLoadsModel.Calculations.SlopeAngle - 45) / (90 - 45) + 0.53;
+                _windLoadsModel.Calculations.GCpf_A_3E = 0.05 * (_windLoadsModel.Calculations.SlopeAngle - 45) / (90 - 45) + -0.53;
                 _windLoadsModel.Calculations.GCpf_A_4E = -0.48;
             }
 
@@ -576,8 +576,8 @@ namespace WindLoadsManager.Services
             if (!_windLoadsModel.Building.Overhang)
             {
                 // The 60 ft limit is converted to the working length unit through UnitDividerFeet.
-                // Slopes above 45° match no band in either height case, so the roof GCp fields are
-                // left as they were.
+                // Slopes above 45° match no band in either height case, so the roof GCp fields keep
+                // the 0 of a new Calculations.
                 if (_windLoadsModel.Calculations.H <= 60 * _windLoadsModel.UnitsVariables.UnitDividerFeet)
                 {
                     if (_windLoadsModel.Calculations.SlopeAngle <= 7)
