@@ -122,8 +122,11 @@ namespace Combinations
 			string[] lines = File.ReadAllLines(fileName);
 			var factors = new double[lines.Length, 6];
 			for (int r = 0; r < lines.Length; r++)
+			{
+				string[] row = lines[r].Split('\t');
 				for (int c = 0; c < 6; c++)
-					factors[r, c] = double.Parse(lines[r].Split('\t')[c], CultureInfo.InvariantCulture);
+					factors[r, c] = double.Parse(row[c], CultureInfo.InvariantCulture);
+			}
 			WriteCells(cells, factors);
 		}
 
