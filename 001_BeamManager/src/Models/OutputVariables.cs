@@ -185,10 +185,9 @@ namespace BeamManager.Models
 		public double[,] Mu_MaxPos { get; set; } = new double[14, 8];
 
 		/// <summary>
-		/// Has 13 entries, while the other AllSpans arrays have 14. A loop over 14 combinations
-		/// overflows it.
+		/// Has 14 entries, like the other AllSpans arrays, one per factored combination.
 		/// </summary>
-		public double[] Mu_MaxPosAllSpans { get; set; } = new double[13];
+		public double[] Mu_MaxPosAllSpans { get; set; } = new double[14];
 
 		public double[,] Vu_MaxPos { get; set; } = new double[14, 8];
 
