@@ -295,10 +295,6 @@ namespace BeamManager.Services
                     {
                         if (_beamModel.OutputVariables.Mu_MaxPos[j, i] < _beamModel.OutputVariables._Mu[k, j, i])
                             _beamModel.OutputVariables.Mu_MaxPos[j, i] = _beamModel.OutputVariables._Mu[k, j, i];
-                        // _Ms is filled only by the service block at the end of this method. At
-                        // this point it holds whatever that block stored on an earlier run.
-                        if (_beamModel.OutputVariables.MmaxPosService[j, i] < _beamModel.OutputVariables._Ms[k, j, i])
-                            _beamModel.OutputVariables.MmaxPosService[j, i] = _beamModel.OutputVariables._Ms[k, j, i];
                         if (_beamModel.OutputVariables.Mu_MaxPosAllSpans[j] < _beamModel.OutputVariables._Mu[k, j, i])
                             _beamModel.OutputVariables.Mu_MaxPosAllSpans[j] = _beamModel.OutputVariables._Mu[k, j, i];
                         // Clamping with Math.Min(0, …) means positive moments never lower the
@@ -421,6 +417,18 @@ namespace BeamManager.Services
                             _beamModel.OutputVariables._Vs[Id3, Id2, Id1] = _beamModel.OutputVariables.V[Id3, 1, Id1];
                             _beamModel.OutputVariables._Ms[Id3, Id2, Id1] = _beamModel.OutputVariables.M[Id3, 1, Id1];
                         }
+                    }
+                }
+            }
+            // Positive service moment envelope, taken from the service moments computed above
+            for (int i = 1; i < 8; ++i)
+            {
+                for (int j = 1; j < 13; ++j)
+                {
+                    for (int k = 0; k < 58; ++k)
+                    {
+                        if (_beamModel.OutputVariables.MmaxPosService[j, i] < _beamModel.OutputVariables._Ms[k, j, i])
+                            _beamModel.OutputVariables.MmaxPosService[j, i] = _beamModel.OutputVariables._Ms[k, j, i];
                     }
                 }
             }
