@@ -149,6 +149,10 @@ namespace BeamManager.Services
 
             // Band of ±PhiV·Vc centred on the zero line; its height is twice the one-sided value.
             Rectangle myRectangle3M = new Rectangle(myRectangle.Left, zeroline - Convert.ToInt32(_beamModel.OutputVariables.PhiV * _beamModel.OutputVariables.Vc * v_h), myRectangle.Width, Convert.ToInt32(_beamModel.OutputVariables.PhiV * _beamModel.OutputVariables.Vc * v_h * 2));
+            if (_beamModel.GraphVariables.ShowShearStrength == "y")
+            {
+                ssd.FillRectangle(myBrush3M, myRectangle3M);
+            }
 
             if (_beamModel.OutputVariables.SegmentInDiagramsIndex == 0) //all spans
             {
