@@ -494,8 +494,7 @@ namespace BeamManager.Services
          }
          if (sum3 != 0)
          {
-            surface.TranslateTransform(Convert.ToInt32((distancesHolder[4, _beamModel.OutputVariables.SpanTest] -
-               distancesHolder[3, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+            surface.TranslateTransform(Convert.ToInt32(distancesHolder[4, _beamModel.OutputVariables.SpanTest] * factor), 0);
             surface.DrawString(sum3.ToString("F1") + " " + _beamModel.UnitsVariables.K_ft, font1,
                Brushes.Black, beam.Left - 15, beam.Top - 35);
             surface.DrawArc(pen2, arcInfo, -90, 180);
@@ -504,13 +503,11 @@ namespace BeamManager.Services
             surface.DrawPath(pen2, myPath);
             surface.RotateTransform(-90);
             surface.TranslateTransform(-115, -57);
-            surface.TranslateTransform(Convert.ToInt32(-(distancesHolder[4, _beamModel.OutputVariables.SpanTest] -
-               distancesHolder[3, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+            surface.TranslateTransform(Convert.ToInt32(-distancesHolder[4, _beamModel.OutputVariables.SpanTest] * factor), 0);
          }
          if (sum4 != 0)
          {
-            surface.TranslateTransform(Convert.ToInt32((distancesHolder[5, _beamModel.OutputVariables.SpanTest] -
-               distancesHolder[4, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+            surface.TranslateTransform(Convert.ToInt32(distancesHolder[5, _beamModel.OutputVariables.SpanTest] * factor), 0);
             surface.DrawString(sum4.ToString("F1") + " " + _beamModel.UnitsVariables.K_ft, font1,
                Brushes.Black, beam.Left - 15, beam.Top - 35);
             surface.DrawArc(pen2, arcInfo, -90, 180);
@@ -519,13 +516,11 @@ namespace BeamManager.Services
             surface.DrawPath(pen2, myPath);
             surface.RotateTransform(-90);
             surface.TranslateTransform(-115, -57);
-            surface.TranslateTransform(Convert.ToInt32(-(distancesHolder[5, _beamModel.OutputVariables.SpanTest] -
-               distancesHolder[4, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+            surface.TranslateTransform(Convert.ToInt32(-distancesHolder[5, _beamModel.OutputVariables.SpanTest] * factor), 0);
          }
          if (sum5 != 0)
          {
-            surface.TranslateTransform(Convert.ToInt32((distancesHolder[6, _beamModel.OutputVariables.SpanTest] -
-               distancesHolder[5, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+            surface.TranslateTransform(Convert.ToInt32(distancesHolder[6, _beamModel.OutputVariables.SpanTest] * factor), 0);
             surface.DrawString(sum5.ToString("F1") + " " + _beamModel.UnitsVariables.K_ft, font1,
                Brushes.Black, beam.Left - 15, beam.Top - 35);
             surface.DrawArc(pen2, arcInfo, -90, 180);
@@ -534,8 +529,7 @@ namespace BeamManager.Services
             surface.DrawPath(pen2, myPath);
             surface.RotateTransform(-90);
             surface.TranslateTransform(-115, -57);
-            surface.TranslateTransform(Convert.ToInt32(-(distancesHolder[6, _beamModel.OutputVariables.SpanTest] -
-               distancesHolder[5, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+            surface.TranslateTransform(Convert.ToInt32(-distancesHolder[6, _beamModel.OutputVariables.SpanTest] * factor), 0);
          }
       }
    }
