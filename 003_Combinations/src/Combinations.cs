@@ -304,10 +304,9 @@ namespace Combinations
 				}
 				else
 				{
-					// Only this branch builds the seismic factor from Rho, printed with one
-					// decimal, so a Rho of 1.3 gives "1.3Ωo". The ASCE 7-10/16 and ASCE 7-22
-					// branches write a fixed "1.0Ωo" instead.
-					textBox_10D_Factored.Text = "1.2+0.2Sds"; textBox_10L_Factored.Text = F1; textBox_10LR_Factored.Text = ""; textBox_10S_Factored.Text = "0.2"; textBox_10W_Factored.Text = "";  textBox_10E_Factored.Text = Rho.ToString("F1") + "Ωo";
+					// As in the ASCE 7-10/16 and ASCE 7-22 branches, the seismic factor is a
+					// fixed "1.0Ωo".
+					textBox_10D_Factored.Text = "1.2+0.2Sds"; textBox_10L_Factored.Text = F1; textBox_10LR_Factored.Text = ""; textBox_10S_Factored.Text = "0.2"; textBox_10W_Factored.Text = "";  textBox_10E_Factored.Text = "1.0Ωo";
 				}
 				textBox_11D_Factored.Text = "0.9"; textBox_11L_Factored.Text = ""; textBox_11LR_Factored.Text = ""; textBox_11S_Factored.Text = ""; textBox_11W_Factored.Text = "1.6";  textBox_11E_Factored.Text = "";
 				if (SeismicProvisions == "n")
@@ -318,7 +317,7 @@ namespace Combinations
 				{
 					// The factored uplift row subtracts 0.2Sds, mirroring the 1.2+0.2Sds used in
 					// row 10.
-					textBox_12D_Factored.Text = "0.9-0.2Sds"; textBox_12L_Factored.Text = ""; textBox_12LR_Factored.Text = ""; textBox_12S_Factored.Text = ""; textBox_12W_Factored.Text = ""; textBox_12E_Factored.Text = Rho.ToString("F1") + "Ωo";
+					textBox_12D_Factored.Text = "0.9-0.2Sds"; textBox_12L_Factored.Text = ""; textBox_12LR_Factored.Text = ""; textBox_12S_Factored.Text = ""; textBox_12W_Factored.Text = ""; textBox_12E_Factored.Text = "1.0Ωo";
 				}
 				// The early return keeps the code from reaching the custom branch, which would
 				// unlock the tables and call UpdateInput over the values just written.
@@ -326,8 +325,7 @@ namespace Combinations
 			}
 
 			// This branch has the same layout as ASCE 7-05. The differences are the wind factors
-			// (0.6W for service, 1.0W for strength), service row 13 being empty, and the factored
-			// seismic cell being a fixed "1.0Ωo".
+			// (0.6W for service, 1.0W for strength) and service row 13 being empty.
 			if (CombinationsCode == "ASCE 7-10/16")
             {
 				radioButton_LL1.Visible = true;
@@ -473,10 +471,10 @@ namespace Combinations
 				textBox_1D_Factored.Text = "1.4"; textBox_1L_Factored.Text = ""; textBox_1LR_Factored.Text = ""; textBox_1S_Factored.Text = ""; textBox_1W_Factored.Text = "";  textBox_1E_Factored.Text = "";
 				textBox_2D_Factored.Text = "1.2"; textBox_2L_Factored.Text = "1.6"; textBox_2LR_Factored.Text = "0.5"; textBox_2S_Factored.Text = ""; textBox_2W_Factored.Text = "";  textBox_2E_Factored.Text = "";
 				// The factored snow companion factors drop from 0.5 to 0.3 and from 0.2 to 0.15.
-				// The principal snow factor is 1.6 in row 5 and 1.0 in row 7.
+				// The principal snow factor is 1.0 in rows 5 and 7.
 				textBox_3D_Factored.Text = "1.2"; textBox_3L_Factored.Text = "1.6"; textBox_3LR_Factored.Text = ""; textBox_3S_Factored.Text = "0.3"; textBox_3W_Factored.Text = "";  textBox_3E_Factored.Text = "";
 				textBox_4D_Factored.Text = "1.2"; textBox_4L_Factored.Text = F1; textBox_4LR_Factored.Text = "1.6"; textBox_4S_Factored.Text = ""; textBox_4W_Factored.Text = "";  textBox_4E_Factored.Text = "";
-				textBox_5D_Factored.Text = "1.2"; textBox_5L_Factored.Text = F1; textBox_5LR_Factored.Text = ""; textBox_5S_Factored.Text = "1.6"; textBox_5W_Factored.Text = "";  textBox_5E_Factored.Text = "";
+				textBox_5D_Factored.Text = "1.2"; textBox_5L_Factored.Text = F1; textBox_5LR_Factored.Text = ""; textBox_5S_Factored.Text = "1.0"; textBox_5W_Factored.Text = "";  textBox_5E_Factored.Text = "";
 				textBox_6D_Factored.Text = "1.2"; textBox_6L_Factored.Text = ""; textBox_6LR_Factored.Text = "1.6"; textBox_6S_Factored.Text = ""; textBox_6W_Factored.Text = "0.5";  textBox_6E_Factored.Text = "";
 				textBox_7D_Factored.Text = "1.2"; textBox_7L_Factored.Text = ""; textBox_7LR_Factored.Text = ""; textBox_7S_Factored.Text = "1.0"; textBox_7W_Factored.Text = "0.5";  textBox_7E_Factored.Text = "";
 				textBox_8D_Factored.Text = "1.2"; textBox_8L_Factored.Text = F1; textBox_8LR_Factored.Text = "0.5"; textBox_8S_Factored.Text = ""; textBox_8W_Factored.Text = "1.0";  textBox_8E_Factored.Text = "";
