@@ -63,6 +63,10 @@ namespace DatabaseManager
         {
             // Column 0 is assumed to be the ID column of the bound table; MultiSelect is off and
             // rows are selected whole, so index 0 is the only selected row.
+            if (dataGridView.SelectedRows.Count == 0)
+            {
+                return;
+            }
             SelectedRecordId = Convert.ToInt32(dataGridView.SelectedRows[0].Cells[0].Value);
             DialogResult = DialogResult.OK;
             Close();
