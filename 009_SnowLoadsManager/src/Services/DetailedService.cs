@@ -1283,7 +1283,7 @@ namespace SnowLoadsManager.Services
                                         fontItalic,
                                         Brushes.Black,
                                         100, (float)40 + 00);
-                        newG.DrawString("= Min (0.75 * 1.4 * ((" +
+                        newG.DrawString("= Min (0.75 * 1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Ll.ToString("F2") + ")^0.7 * (" +
                                         _snowLoadsModel.Building.W2.ToString("F2") + ")^1.7 / " +
@@ -2092,7 +2092,7 @@ namespace SnowLoadsManager.Services
                                         fontItalic,
                                         Brushes.Black,
                                         100, (float)40 + 00);
-                        newG.DrawString("= 0.75 * 1.4 * ((" +
+                        newG.DrawString("= 0.75 * 1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.L.ToString("F2") + ")^0.7 * (" +
                                         _snowLoadsModel.Building.W2.ToString("F2") + ")^1.7 / " +
@@ -2593,7 +2593,7 @@ namespace SnowLoadsManager.Services
                                         fontItalic,
                                         Brushes.Black,
                                         100, (float)40 + 00);
-                        newG.DrawString("= 0.75 * 1.4 * ((" +
+                        newG.DrawString("= 0.75 * 1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright).ToString("F2") + ")^0.7 * (" +
                                         _snowLoadsModel.Building.W2.ToString("F2") + ")^1.7 / " +
@@ -3090,7 +3090,7 @@ namespace SnowLoadsManager.Services
                                         fontItalic,
                                         Brushes.Black,
                                         100, (float)40 + 00);
-                        newG.DrawString("= Min (0.75 * 1.4 * ((" +
+                        newG.DrawString("= Min (0.75 * 1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Llow.ToString("F2") + ")^0.7 * (" +
                                         _snowLoadsModel.Building.W2.ToString("F2") + ")^1.7 / " +
