@@ -1234,8 +1234,9 @@ namespace WindLoadsManager.Services
             e.Graphics.DrawString(_windLoadsModel.Calculations.Pressure_4_Neg.ToString("F1"), regularText, Brushes.Black, new Rectangle(200, 0, 40, 20), centerAlignment);
             e.Graphics.DrawString(_windLoadsModel.Calculations.Pressure_5_Pos.ToString("F1"), regularText, Brushes.Black, new Rectangle(250, 0, 40, 20), centerAlignment);
             e.Graphics.DrawString(_windLoadsModel.Calculations.Pressure_5_Neg.ToString("F1"), regularText, Brushes.Black, new Rectangle(300, 0, 40, 20), centerAlignment);
-            // This offset is relative to the wall table's current origin, not to the page, because
-            // there is no reset before it.
+            // The notes block is placed from a fresh reset, so this offset is relative to the page
+            // and not to the wall table's current origin.
+            e.Graphics.ResetTransform();
             e.Graphics.TranslateTransform(-200, 720);
             e.Graphics.DrawString("DESIGN CODES", boldText, Brushes.Green, 420, 20, centerAlignment);
             e.Graphics.DrawLine(Pens.Black, new Point(300, 35), new Point(540, 35));
