@@ -1192,8 +1192,18 @@ namespace WindLoadsManager.Services
             g.DrawString("Design Code  ...................", f1, System.Drawing.Brushes.Black, 300, 40);
             g.DrawString(_windLoadsModel.CriteriaVariables.DesignCode, f1, System.Drawing.Brushes.Blue, 470, 40);
 
-            // The Graphics object, fonts and string formats created above are not disposed here.
+            // The Graphics object, fonts, pen and string formats created above are disposed here.
             // Only the bitmap is handed back.
+            g.Dispose();
+            f1.Dispose();
+            f2.Dispose();
+            f3.Dispose();
+            f4.Dispose();
+            f5.Dispose();
+            f6.Dispose();
+            p.Dispose();
+            format1.Dispose();
+            format2.Dispose();
             return image;
         }
     }
