@@ -184,7 +184,7 @@ namespace SnowLoadsManager.Services
                     else
                     {
                         e.Graphics.DrawString("Windward drift ", f6, Brushes.Black, 20f, 40f);
-                        e.Graphics.DrawString("hdw = Min (0.75 * 1.4 * ((Pg)^0.74 * (Ll)^0.7 * (W2)^1.7 / γ)^0.5, hc ",
+                        e.Graphics.DrawString("hdw = Min (0.75 * 1.55 * ((Pg)^0.74 * (Ll)^0.7 * (W2)^1.7 / γ)^0.5, hc ",
                             f6I, Brushes.Black, 100f, 40f);
                         e.Graphics.DrawString("= Min (0.75 * 1.55 * ((" + _snowLoadsModel.Snow.Pg.ToString("F1") +
                             ")^0.74 * (" + _snowLoadsModel.Building.Ll.ToString("F2") + ")^0.7 * (" +
@@ -659,7 +659,7 @@ namespace SnowLoadsManager.Services
                         e.Graphics.DrawString("Windward drift ", f6, Brushes.Black, 20f, 40f);
                         e.Graphics.DrawString("hdw = 0.75 * 1.55 * ((Pg)^0.74 * (L)^0.7 * (W2)^1.7 / γ)^0.5 ",
                             f6I, Brushes.Black, 100f, 40f);
-                        e.Graphics.DrawString("= 0.75 * 1.4 * ((" + _snowLoadsModel.Snow.Pg.ToString("F1") +
+                        e.Graphics.DrawString("= 0.75 * 1.55 * ((" + _snowLoadsModel.Snow.Pg.ToString("F1") +
                             ")^0.74 * (" + _snowLoadsModel.Building.L.ToString("F2") + ")^0.7 * (" +
                             _snowLoadsModel.Building.W2.ToString("F2") + ")^1.7 / " +
                             _snowLoadsModel.Calculations.Density.ToString("F1") + ")^0.5 = " +
@@ -938,7 +938,7 @@ namespace SnowLoadsManager.Services
                         e.Graphics.DrawString("Windward drift ", f6, Brushes.Black, 20f, 40f);
                         e.Graphics.DrawString("hdw = 0.75 * 1.55 * ((Pg)^0.74 * (L)^0.7 * (W2)^1.7 / γ)^0.5 ",
                             f6I, Brushes.Black, 100f, 40f);
-                        e.Graphics.DrawString("= 0.75 * 1.4 * ((" + _snowLoadsModel.Snow.Pg.ToString("F1") +
+                        e.Graphics.DrawString("= 0.75 * 1.55 * ((" + _snowLoadsModel.Snow.Pg.ToString("F1") +
                             ")^0.74 * (" + Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright).ToString("F2") +
                             ")^0.7 * (" + _snowLoadsModel.Building.W2.ToString("F2") + ")^1.7 / " +
                             _snowLoadsModel.Calculations.Density.ToString("F1") + ")^0.5 = " +
@@ -1222,7 +1222,7 @@ namespace SnowLoadsManager.Services
                     else
                     {
                         e.Graphics.DrawString("Windward drift ", f6, Brushes.Black, 20f, 40f);
-                        e.Graphics.DrawString("hdw = Min (0.75 * 1.4 * ((Pg)^0.74 * (Llow)^0.7 * (W2)^1.7 / γ)^0.5, hc) ",
+                        e.Graphics.DrawString("hdw = Min (0.75 * 1.55 * ((Pg)^0.74 * (Llow)^0.7 * (W2)^1.7 / γ)^0.5, hc) ",
                             f6I, Brushes.Black, 100f, 40f);
                         e.Graphics.DrawString("= Min (0.75 * 1.55 * ((" + _snowLoadsModel.Snow.Pg.ToString("F1") +
                             ")^0.74 * (" + _snowLoadsModel.Building.Llow.ToString("F2") + ")^0.7 * (" +

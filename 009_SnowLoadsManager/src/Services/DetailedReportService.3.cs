@@ -139,7 +139,7 @@ namespace SnowLoadsManager.Services
                     {
                         e.Graphics.DrawString("Windward drift ", fontArial13Regular, Brushes.Black, 20, 40);
                         // Only the leading coefficient differs between the unit branches: 1.5,
-                        // 0.85 or 1.4. The rest of the string stays the same.
+                        // 0.85 or 1.55. The rest of the string stays the same.
                         e.Graphics.DrawString("hdw = Min (" + "0.75 * 0.85 * ((Pg)^0.74 * (Llow)^0.7 * (W2)^1.7 / γ)^0.5" + ", ho" + ") ",
                         fontArial13Italic, Brushes.Black, 100, 40);
                         e.Graphics.DrawString("= " + "Min (0.75 * 0.85 * ((" + $"{_snowLoadsModel.Snow.Pg:F1}" + ")^0.74 * (" + $"{_snowLoadsModel.Building.Llow:F2}" + ")^0.7 * ("
@@ -151,9 +151,9 @@ namespace SnowLoadsManager.Services
                     else
                     {
                         e.Graphics.DrawString("Windward drift ", fontArial13Regular, Brushes.Black, 20, 40);
-                        e.Graphics.DrawString("hdw = Min (" + "0.75 * 1.4 * ((Pg)^0.74 * (Llow)^0.7 * (W2)^1.7 / γ)^0.5" + ", ho" + ") ",
+                        e.Graphics.DrawString("hdw = Min (" + "0.75 * 1.55 * ((Pg)^0.74 * (Llow)^0.7 * (W2)^1.7 / γ)^0.5" + ", ho" + ") ",
                         fontArial13Italic, Brushes.Black, 100, 40);
-                        e.Graphics.DrawString("= " + "Min (0.75 * 1.4 * ((" + $"{_snowLoadsModel.Snow.Pg:F1}" + ")^0.74 * (" + $"{_snowLoadsModel.Building.Llow:F2}" + ")^0.7 * ("
+                        e.Graphics.DrawString("= " + "Min (0.75 * 1.55 * ((" + $"{_snowLoadsModel.Snow.Pg:F1}" + ")^0.74 * (" + $"{_snowLoadsModel.Building.Llow:F2}" + ")^0.7 * ("
                         + $"{_snowLoadsModel.Building.W2:F2}" + ")^1.7 / " + $"{_snowLoadsModel.Calculations.Density:F1}" + ")^0.5, " +
                         $"{_snowLoadsModel.Calculations.Hc_Adjacent:F2}" + ")" + " = " + $"{_snowLoadsModel.Calculations.Hdw_Adjacent_noS:F2}" + " " + $"{_snowLoadsModel.UnitsVariables.Feet}", fontArial13Regular,
                         Brushes.Black, 30, 40 * 1.5f);
