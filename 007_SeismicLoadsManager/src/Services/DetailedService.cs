@@ -799,6 +799,16 @@ namespace SeismicLoadsManager.Services
             // The design code string is printed exactly as stored, so it names the edition that
             // chose every clause and equation reference above.
             g.DrawString(_seismicLoadsModel.CriteriaVariables.DesignCode, fontNormal, Brushes.Blue, 470, 40);
+            g.Dispose();
+            stringFormat1.Dispose();
+            stringFormat2.Dispose();
+            fontNormal.Dispose();
+            FontBold.Dispose();
+            FontItalic.Dispose();
+            fontTiltle.Dispose();
+            fontUnderline.Dispose();
+            fontUnderBold.Dispose();
+            blackPen.Dispose();
 
 
 

@@ -10,8 +10,8 @@ namespace SnowLoadsManager.Services
         /// Draws the whole calculation sheet onto one fixed 640 x 2700 bitmap and returns it. Every
         /// number shown is read from the model as it stands; the method only formats values and
         /// picks formula text, except for Math.Max over Lleft and Lright, which it evaluates just
-        /// for display. The caller owns the returned image. The Graphics object and the fonts made
-        /// here are never disposed inside this method.
+        /// for display. The caller owns the returned image. The Graphics object, string formats and
+        /// fonts made here are disposed before it returns.
         /// </summary>
         public Image Detailed(SnowLoadsModel _snowLoadsModel, int currentDPI)
         {
@@ -3844,6 +3844,13 @@ namespace SnowLoadsManager.Services
                                 Brushes.Blue,
                                 470, (float)40 + 00);
 
+            newG.Dispose();
+            newStringFormat.Dispose();
+            newStringFormatCenter.Dispose();
+            fontRegular.Dispose();
+            fontBold.Dispose();
+            fontItalic.Dispose();
+            fontUnderline.Dispose();
             // The returned image still carries everything drawn through newG. The caller is
             // responsible for disposing it.
             return _extraBitmap;
