@@ -38,6 +38,20 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ThirteenthServiceCombinationIsDrawn()
+        {
+            // ASCE 7-05 lists 13 service combinations, the last 0.6D + 0.7E, drawn over all spans.
+            var view = View(3, new object[] { "Span 1", "Uniform", "D", 1000.0, 0.0, 0.0, 10.0, 1.0 });
+            view.Model.Loads.Asd = "y";
+            view.Model.CriteriaVariables.CombinationsCode = "ASCE 7-05";
+            view.Calculate();
+            view.comboBox_Segment.SelectedIndex = 0;
+            view.comboBox_Combination.SelectedIndex = 12;
+            Assert.Equal(13, view.Model.OutputVariables.CombInDiagramsIndex);
+            Assert.NotNull(view.Model.GraphImages.GraphImage_MomentDiagram);
+        }
+
+        [Fact]
         public void ClearedNumberCellCountsAsZero()
         {
             // A cell typed into and cleared holds "" rather than null.

@@ -29,6 +29,8 @@ namespace Suite.Tests
             Assert.Equal(new[] { 1.0, 1.0, 0, 0, 0, 0 }, Row(dlg.ServiceFactors, 0));
             Assert.Equal(new[] { 1.4, 0, 0, 0, 0, 0 }, Row(dlg.FactoredFactors, 0));
             Assert.Equal(new[] { 1.2, 1.6, 0.5, 0, 0, 0 }, Row(dlg.FactoredFactors, 1));
+            // Snow-led row 5 takes 1.0S, like row 7.
+            Assert.Equal(new[] { 1.2, 0.5, 0, 1.0, 0, 0 }, Row(dlg.FactoredFactors, 4));
             // "1.2+0.2Sds", F1, "0.15" and "1.0Ωo": each formula gives its leading number.
             Assert.Equal(new[] { 1.2, 0.5, 0, 0.15, 0, 1.0 }, Row(dlg.FactoredFactors, 9));
             Assert.Equal(0.9, dlg.FactoredFactors[11, 0]);

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Windows.Forms;
 using DatabaseManager;
 using DatabaseManager.DataManagers;
 using DatabaseManager.Models;
@@ -77,6 +78,20 @@ namespace Suite.Tests
                 ASCE7 row = dialog.GetSelectedRecord(r => r.ID == dialog.SelectedRecordId);
                 Assert.Equal("Steel ordinary moment frames", row.Type);
                 Assert.Equal(3.5, row.R);
+            }
+        }
+
+        [Fact]
+        public void SelectWithAnEmptyListKeepsTheDialogOpen()
+        {
+            // The database holds no system of code D.
+            using (var dialog = new SelectFromDatabase<ASCE7>("us", null, "ASCE 7-22", "D"))
+            {
+                dialog.Show();
+                typeof(SelectFromDatabase<ASCE7>).GetMethod("buttonSelect_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { null, EventArgs.Empty });
+                Assert.Equal(0, dialog.SelectedRecordId);
+                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
             }
         }
 

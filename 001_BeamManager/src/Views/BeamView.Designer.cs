@@ -363,8 +363,8 @@ namespace BeamManager.Views
         private System.Windows.Forms.Button button_Combinations;
         private System.Windows.Forms.Button button_Calculate;
         private System.Windows.Forms.Button button_PrintPreview;
-        private System.Windows.Forms.ComboBox comboBox_Combination;
-        private System.Windows.Forms.ComboBox comboBox_Segment;
+        internal System.Windows.Forms.ComboBox comboBox_Combination;
+        internal System.Windows.Forms.ComboBox comboBox_Segment;
         private System.Windows.Forms.PropertyGrid propertyGrid;
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage tabPage_Loads;
