@@ -16,7 +16,7 @@ namespace WindLoadsManager.Services
         /// The header layout has three cases: a wide logo, a compact logo, or no logo. The project,
         /// engineer and description fields move with the layout.
         /// </summary>
-        public void Header(PrintPageEventArgs e, WindLoadsModel _wallModel)
+        public void Header(PrintPageEventArgs e, WindLoadsModel _windLoadsModel)
         {
             StringFormat drawFormatCenter = new StringFormat
             {
@@ -38,31 +38,31 @@ namespace WindLoadsManager.Services
             // Both widths are measured up front. The name is drawn at 10 pt if it fits, else at 9
             // pt, else at 8 pt. The 8 pt text is still confined to the target rectangle even if it
             // is too wide.
-            var _sizeCompanyName = e.Graphics.MeasureString(_wallModel.GlobalVariables.CompanyName, _boldFont);
-            var _sizeCompanyName2 = e.Graphics.MeasureString(_wallModel.GlobalVariables.CompanyName, _boldFont9);
+            var _sizeCompanyName = e.Graphics.MeasureString(_windLoadsModel.GlobalVariables.CompanyName, _boldFont);
+            var _sizeCompanyName2 = e.Graphics.MeasureString(_windLoadsModel.GlobalVariables.CompanyName, _boldFont9);
 
             // Only the exact lowercase "y" enables the logo. The logo also needs to be non-null;
             // otherwise the text-only layout is used.
-            if (_wallModel.GlobalVariables.IncludeLogo == "y" && _wallModel.GlobalVariables.Logo != null)
+            if (_windLoadsModel.GlobalVariables.IncludeLogo == "y" && _windLoadsModel.GlobalVariables.Logo != null)
             {
                 double _ratio;
                 // A logo more than twice as wide as it is tall is treated as a wide banner across
                 // the header.
-                if (Convert.ToDouble(_wallModel.GlobalVariables.Logo.Width) / Convert.ToDouble(_wallModel.GlobalVariables.Logo.Height) > 2)
+                if (Convert.ToDouble(_windLoadsModel.GlobalVariables.Logo.Width) / Convert.ToDouble(_windLoadsModel.GlobalVariables.Logo.Height) > 2)
                 {
-                    if (_wallModel.GlobalVariables.IncludeCompanyName == "y")
+                    if (_windLoadsModel.GlobalVariables.IncludeCompanyName == "y")
                     {
                         // With a company name underneath, the logo must fit within 30 x 240. For
                         // example, a 600 x 100 logo gives min(0.3, 0.4) = 0.3, so it is drawn at
                         // 180 x 30.
-                        _ratio = Math.Min(30.0F / _wallModel.GlobalVariables.Logo.Height, 240.0F / _wallModel.GlobalVariables.Logo.Width);
+                        _ratio = Math.Min(30.0F / _windLoadsModel.GlobalVariables.Logo.Height, 240.0F / _windLoadsModel.GlobalVariables.Logo.Width);
 
                         // The name goes below the banner logo, at y = 135. The logo occupies y 100
                         // to 130.
                         Rectangle _companyNameRect = new Rectangle(100, 135, 250, 15);
                         if (_sizeCompanyName.Width < _companyNameRect.Width)
                         {
-                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName,
+                            e.Graphics.DrawString(_windLoadsModel.GlobalVariables.CompanyName,
                                                   _boldFont,
                                                   System.Drawing.Brushes.Green,
                                                   _companyNameRect,
@@ -71,7 +71,7 @@ namespace WindLoadsManager.Services
                         }
                         else if (_sizeCompanyName2.Width < _companyNameRect.Width)
                         {
-                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName,
+                            e.Graphics.DrawString(_windLoadsModel.GlobalVariables.CompanyName,
                                                   _boldFont9,
                                                   System.Drawing.Brushes.Green,
                                                   _companyNameRect,
@@ -79,7 +79,7 @@ namespace WindLoadsManager.Services
                         }
                         else
                         {
-                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName,
+                            e.Graphics.DrawString(_windLoadsModel.GlobalVariables.CompanyName,
                                                  _boldFont8,
                                                  System.Drawing.Brushes.Green,
                                                   _companyNameRect,
@@ -91,7 +91,7 @@ namespace WindLoadsManager.Services
                     {
                         // Without a name line, the banner may grow to 50 px tall, still within a
                         // 240 px width.
-                        _ratio = Math.Min(50.0F / _wallModel.GlobalVariables.Logo.Height, 240.0F / _wallModel.GlobalVariables.Logo.Width);
+                        _ratio = Math.Min(50.0F / _windLoadsModel.GlobalVariables.Logo.Height, 240.0F / _windLoadsModel.GlobalVariables.Logo.Width);
                     }
 
                     // The labels sit at x = 360, to the right of the banner's maximum width (100 +
@@ -100,17 +100,17 @@ namespace WindLoadsManager.Services
                     e.Graphics.DrawString("Engineer:", _underline10, System.Drawing.Brushes.Black, (float)360, 120);
                     e.Graphics.DrawString("Descrip:", _underline10, System.Drawing.Brushes.Black, (float)360, 140);
 
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Project, _underline10, System.Drawing.Brushes.Black, (float)425, 100);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Engineer, _underline10, System.Drawing.Brushes.Black, (float)425, 120);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Description, _underline10, System.Drawing.Brushes.Black, (float)425, 140);
+                    e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Project, _underline10, System.Drawing.Brushes.Black, (float)425, 100);
+                    e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Engineer, _underline10, System.Drawing.Brushes.Black, (float)425, 120);
+                    e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Description, _underline10, System.Drawing.Brushes.Black, (float)425, 140);
                 }
                 else
                 {
                     // A compact logo fits a 55 px square. For example, 200 x 150 gives 0.275, so
                     // it is drawn at 55 x 41.
-                    _ratio = 55.0F / Math.Max(_wallModel.GlobalVariables.Logo.Width, _wallModel.GlobalVariables.Logo.Height);
+                    _ratio = 55.0F / Math.Max(_windLoadsModel.GlobalVariables.Logo.Width, _windLoadsModel.GlobalVariables.Logo.Height);
 
-                    if (_wallModel.GlobalVariables.IncludeCompanyName == "y")
+                    if (_windLoadsModel.GlobalVariables.IncludeCompanyName == "y")
                     {
 
                         // The name and address go beside the compact logo, starting at x = 160,
@@ -118,7 +118,7 @@ namespace WindLoadsManager.Services
                         Rectangle _companyNameRect = new Rectangle(160, 100, 215, 15);
                         if (_sizeCompanyName.Width < _companyNameRect.Width)
                         {
-                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName,
+                            e.Graphics.DrawString(_windLoadsModel.GlobalVariables.CompanyName,
                                                   _boldFont,
                                                   System.Drawing.Brushes.Green,
                                                   _companyNameRect,
@@ -127,7 +127,7 @@ namespace WindLoadsManager.Services
                         }
                         else if (_sizeCompanyName2.Width < _companyNameRect.Width)
                         {
-                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName,
+                            e.Graphics.DrawString(_windLoadsModel.GlobalVariables.CompanyName,
                                                   _boldFont9,
                                                   System.Drawing.Brushes.Green,
                                                   _companyNameRect,
@@ -135,7 +135,7 @@ namespace WindLoadsManager.Services
                         }
                         else
                         {
-                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName,
+                            e.Graphics.DrawString(_windLoadsModel.GlobalVariables.CompanyName,
                                                  _boldFont8,
                                                  System.Drawing.Brushes.Green,
                                                   _companyNameRect,
@@ -143,8 +143,8 @@ namespace WindLoadsManager.Services
 
                         }
 
-                        e.Graphics.DrawString(_wallModel.GlobalVariables.Address, _underline10, System.Drawing.Brushes.Green, (float)160, 120);
-                        e.Graphics.DrawString(_wallModel.GlobalVariables.City, _underline10, System.Drawing.Brushes.Green, (float)160, 140);
+                        e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Address, _underline10, System.Drawing.Brushes.Green, (float)160, 120);
+                        e.Graphics.DrawString(_windLoadsModel.GlobalVariables.City, _underline10, System.Drawing.Brushes.Green, (float)160, 140);
                     }
                     // Shifted to x = 385 because the address block starts at 160 and can be up to
                     // 215 px wide.
@@ -152,21 +152,21 @@ namespace WindLoadsManager.Services
                     e.Graphics.DrawString("Engineer:", _underline10, System.Drawing.Brushes.Black, (float)385, 120);
                     e.Graphics.DrawString("Descrip:", _underline10, System.Drawing.Brushes.Black, (float)385, 140);
 
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Project, _underline10, System.Drawing.Brushes.Black, (float)450, 100);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Engineer, _underline10, System.Drawing.Brushes.Black, (float)450, 120);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Description, _underline10, System.Drawing.Brushes.Black, (float)450, 140);
+                    e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Project, _underline10, System.Drawing.Brushes.Black, (float)450, 100);
+                    e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Engineer, _underline10, System.Drawing.Brushes.Black, (float)450, 120);
+                    e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Description, _underline10, System.Drawing.Brushes.Black, (float)450, 140);
                 }
 
                 // Clamped to at least 1 px so that very tall or wide logos never produce a
                 // zero-size destination rectangle.
-                int _imageWidth = (int)Math.Max(_wallModel.GlobalVariables.Logo.Width * _ratio, 1);
-                int _imageHeight = (int)Math.Max(_wallModel.GlobalVariables.Logo.Height * _ratio, 1);
+                int _imageWidth = (int)Math.Max(_windLoadsModel.GlobalVariables.Logo.Width * _ratio, 1);
+                int _imageHeight = (int)Math.Max(_windLoadsModel.GlobalVariables.Logo.Height * _ratio, 1);
 
                 // The whole source bitmap is drawn into the scaled rectangle at the header's
                 // top-left corner.
-                e.Graphics.DrawImage(_wallModel.GlobalVariables.Logo,
+                e.Graphics.DrawImage(_windLoadsModel.GlobalVariables.Logo,
                                      new Rectangle(100, 100, _imageWidth, _imageHeight),
-                                     new Rectangle(0, 0, _wallModel.GlobalVariables.Logo.Width, _wallModel.GlobalVariables.Logo.Height),
+                                     new Rectangle(0, 0, _windLoadsModel.GlobalVariables.Logo.Width, _windLoadsModel.GlobalVariables.Logo.Height),
                                      GraphicsUnit.Pixel);
             }
             else
@@ -175,7 +175,7 @@ namespace WindLoadsManager.Services
                 Rectangle _companyNameRect = new Rectangle(100, 100, 250, 15);
                 if (_sizeCompanyName.Width < _companyNameRect.Width)
                 {
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName,
+                    e.Graphics.DrawString(_windLoadsModel.GlobalVariables.CompanyName,
                                           _boldFont,
                                           System.Drawing.Brushes.Green,
                                           _companyNameRect,
@@ -184,7 +184,7 @@ namespace WindLoadsManager.Services
                 }
                 else if (_sizeCompanyName2.Width < _companyNameRect.Width)
                 {
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName,
+                    e.Graphics.DrawString(_windLoadsModel.GlobalVariables.CompanyName,
                                           _boldFont9,
                                           System.Drawing.Brushes.Green,
                                           _companyNameRect,
@@ -192,7 +192,7 @@ namespace WindLoadsManager.Services
                 }
                 else
                 {
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName,
+                    e.Graphics.DrawString(_windLoadsModel.GlobalVariables.CompanyName,
                                          _boldFont8,
                                          System.Drawing.Brushes.Green,
                                           _companyNameRect,
@@ -200,16 +200,16 @@ namespace WindLoadsManager.Services
 
                 }
 
-                e.Graphics.DrawString(_wallModel.GlobalVariables.Address, _underline10, System.Drawing.Brushes.Green, (float)100, 120);
-                e.Graphics.DrawString(_wallModel.GlobalVariables.City, _underline10, System.Drawing.Brushes.Green, (float)100, 140);
+                e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Address, _underline10, System.Drawing.Brushes.Green, (float)100, 120);
+                e.Graphics.DrawString(_windLoadsModel.GlobalVariables.City, _underline10, System.Drawing.Brushes.Green, (float)100, 140);
 
                 e.Graphics.DrawString("Project:", _underline10, System.Drawing.Brushes.Black, (float)360, 100);
                 e.Graphics.DrawString("Engineer:", _underline10, System.Drawing.Brushes.Black, (float)360, 120);
                 e.Graphics.DrawString("Descrip:", _underline10, System.Drawing.Brushes.Black, (float)360, 140);
 
-                e.Graphics.DrawString(_wallModel.GlobalVariables.Project, _underline10, System.Drawing.Brushes.Black, (float)425, 100);
-                e.Graphics.DrawString(_wallModel.GlobalVariables.Engineer, _underline10, System.Drawing.Brushes.Black, (float)425, 120);
-                e.Graphics.DrawString(_wallModel.GlobalVariables.Description, _underline10, System.Drawing.Brushes.Black, (float)425, 140);
+                e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Project, _underline10, System.Drawing.Brushes.Black, (float)425, 100);
+                e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Engineer, _underline10, System.Drawing.Brushes.Black, (float)425, 120);
+                e.Graphics.DrawString(_windLoadsModel.GlobalVariables.Description, _underline10, System.Drawing.Brushes.Black, (float)425, 140);
             }
 
             // The page number is right-aligned at the margin. It is left as a blank to fill in;
@@ -222,7 +222,7 @@ namespace WindLoadsManager.Services
             e.Graphics.DrawLine(System.Drawing.Pens.Black, new Point(100, 156), new Point(750, 156));
             e.Graphics.DrawLine(System.Drawing.Pens.Black, new Point(100, 158), new Point(750, 158));
 
-            e.Graphics.DrawString("ALNORIO Analysis " + _wallModel.GlobalVariables.Version, new Font("Arial", 10, FontStyle.Italic), System.Drawing.Brushes.Red, (float)100, (float)160);
+            e.Graphics.DrawString("ALNORIO Analysis " + _windLoadsModel.GlobalVariables.Version, new Font("Arial", 10, FontStyle.Italic), System.Drawing.Brushes.Red, (float)100, (float)160);
             e.Graphics.DrawString("WIND LOADS", new Font("Arial", 12, FontStyle.Bold), System.Drawing.Brushes.Red, (float)425, (float)159, drawFormatCenter);
             e.Graphics.DrawString("www.bravelin.com", new Font("Arial", 10, FontStyle.Italic), System.Drawing.Brushes.Red, (float)750, (float)160, drawFormatRight);
             
@@ -236,7 +236,7 @@ namespace WindLoadsManager.Services
         /// Draws the page count and any watermarks. The page value is only read here; the caller
         /// advances it.
         /// </summary>
-        public void Footer(PrintPageEventArgs e, WindLoadsModel _wallModel, ref int page)
+        public void Footer(PrintPageEventArgs e, WindLoadsModel _windLoadsModel, ref int page)
         {
             StringFormat drawFormatRight = new StringFormat
             {
@@ -248,21 +248,21 @@ namespace WindLoadsManager.Services
             e.Graphics.ResetTransform();
 
             // The text is right-aligned at x = 750, y = 1000, for example "3 of 7".
-            e.Graphics.DrawString(page.ToString() + " of " + _wallModel.OutputVariables.TotalPages.ToString(), new Font("Arial", 8), System.Drawing.Brushes.Black, (float)750, (float)1000, drawFormatRight);
+            e.Graphics.DrawString(page.ToString() + " of " + _windLoadsModel.OutputVariables.TotalPages.ToString(), new Font("Arial", 8), System.Drawing.Brushes.Black, (float)750, (float)1000, drawFormatRight);
 
             // Demo and academic watermarks are checked independently, so both can appear on one
             // page.
-            if (_wallModel.GlobalVariables.Demo == "y")
+            if (_windLoadsModel.GlobalVariables.Demo == "y")
             {
                 e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 // The watermark is enlarged by 1.5. Bicubic interpolation, set just above, keeps
                 // the upscaled image smooth.
-                int _imageWidth = (int)Math.Max(_wallModel.GlobalVariables.Watermark.Width * 1.5, 1);
-                int _imageHeight = (int)Math.Max(_wallModel.GlobalVariables.Watermark.Height * 1.5, 1);
+                int _imageWidth = (int)Math.Max(_windLoadsModel.GlobalVariables.Watermark.Width * 1.5, 1);
+                int _imageHeight = (int)Math.Max(_windLoadsModel.GlobalVariables.Watermark.Height * 1.5, 1);
 
-                e.Graphics.DrawImage(_wallModel.GlobalVariables.Watermark,
+                e.Graphics.DrawImage(_windLoadsModel.GlobalVariables.Watermark,
                                      new Rectangle(200, 300, _imageWidth, _imageHeight),
-                                     new Rectangle(0, 0, _wallModel.GlobalVariables.Watermark.Width, _wallModel.GlobalVariables.Watermark.Height),
+                                     new Rectangle(0, 0, _windLoadsModel.GlobalVariables.Watermark.Width, _windLoadsModel.GlobalVariables.Watermark.Height),
                                      GraphicsUnit.Pixel);
             }
             // This flag is read from CoreModel rather than from the passed model.
@@ -271,12 +271,12 @@ namespace WindLoadsManager.Services
                 e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 // The academic watermark is enlarged by 1.7 and placed further left and higher
                 // than the demo one.
-                int _imageWidth = (int)Math.Max(_wallModel.GlobalVariables.WatermarkEdu.Width * 1.7, 1);
-                int _imageHeight = (int)Math.Max(_wallModel.GlobalVariables.WatermarkEdu.Height * 1.7, 1);
+                int _imageWidth = (int)Math.Max(_windLoadsModel.GlobalVariables.WatermarkEdu.Width * 1.7, 1);
+                int _imageHeight = (int)Math.Max(_windLoadsModel.GlobalVariables.WatermarkEdu.Height * 1.7, 1);
 
-                e.Graphics.DrawImage(_wallModel.GlobalVariables.WatermarkEdu,
+                e.Graphics.DrawImage(_windLoadsModel.GlobalVariables.WatermarkEdu,
                                      new Rectangle(110, 250, _imageWidth, _imageHeight),
-                                     new Rectangle(0, 0, _wallModel.GlobalVariables.WatermarkEdu.Width, _wallModel.GlobalVariables.WatermarkEdu.Height),
+                                     new Rectangle(0, 0, _windLoadsModel.GlobalVariables.WatermarkEdu.Width, _windLoadsModel.GlobalVariables.WatermarkEdu.Height),
                                      GraphicsUnit.Pixel);
             }
         }
