@@ -70,14 +70,14 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Surface Roughness Category = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // The x offsets of the value columns (190 here, 115, 140 and so on) are tuned by hand
             // to the width of the label before them at this font size. Changing a label or the
             // font can make text overlap.
             newG.DrawString(_snowLoadsModel.Snow.RoughnessCategory + "  -  " + _snowLoadsModel.Snow.RoughnessDescription,
                                 fontRegular,
                                 Brushes.Blue,
-                                190, (float)40 + 00);
+                                190, 40);
             // Both branches draw the same reference. The comparison is an exact, case-sensitive
             // string match, so any other DesignCode value goes to the else branch. The same
             // pattern repeats for every reference below.
@@ -86,7 +86,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE 26.7.2",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -94,7 +94,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE 26.7.2",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             // This is the row step. Each row is 20 px tall in layout units.
@@ -103,17 +103,17 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Roof Exposure = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             newG.DrawString(_snowLoadsModel.Snow.ExposureDescription,
                                 fontRegular,
                                 Brushes.Blue,
-                                115, (float)40 + 00);
+                                115, 40);
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("ASCE Table 7.3-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -121,7 +121,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE Table 7.3-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             newG.TranslateTransform(0, 20);
@@ -129,19 +129,19 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Exposure factor  Ce = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // Ce is shown with one decimal. The Pf line below also prints Ce with F1, so both show
             // the same rounding.
             newG.DrawString(_snowLoadsModel.Calculations.Ce.ToString("F1"),
                                 fontRegular,
                                 Brushes.Black,
-                                140, (float)40 + 00);
+                                140, 40);
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("ASCE Table 7.3-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -149,7 +149,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE Table 7.3-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             newG.TranslateTransform(0, 20);
@@ -157,20 +157,20 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Ground snow load  Pg = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // Pg is shown with one decimal, followed by the pressure unit label from
             // UnitsVariables.Psf. In this method that label is the only unit text for pressures.
             // No conversion is applied to the numbers.
             newG.DrawString(_snowLoadsModel.Snow.Pg.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Blue,
-                                150, (float)40 + 00);
+                                150, 40);
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("ASCE Fig. 7.2-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -178,7 +178,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE Fig. 7.2-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
 
@@ -191,16 +191,16 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Winter wind parameter  W2 = ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                 // W2 uses two decimals. The 7-22 drift formulas below raise W2 to the power 1.7.
                 newG.DrawString(_snowLoadsModel.Building.W2.ToString("F2"),
                                     fontRegular,
                                     Brushes.Blue,
-                                    170, (float)40 + 00);
+                                    170, 40);
                 newG.DrawString("ASCE Fig. 7.6-1 & Table 7.2-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
             }
 
@@ -219,7 +219,7 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Thermal Condition = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // ASCE 7-22 reads the thermal condition and description ending in _22, and other
             // editions read the ones ending in _16. Only one pair is shown, so the other pair can
             // be empty without effect.
@@ -228,12 +228,12 @@ namespace SnowLoadsManager.Services
                 newG.DrawString(_snowLoadsModel.Building.ThermalCondition_22 + "  -  " + _snowLoadsModel.Building.ThermalDescription_22,
                                 fontRegular,
                                 Brushes.Blue,
-                                130, (float)40 + 00);
+                                130, 40);
 
                 newG.DrawString("ASCE Table 7.3-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -241,12 +241,12 @@ namespace SnowLoadsManager.Services
                 newG.DrawString(_snowLoadsModel.Building.ThermalCondition_16 + "  -  " + _snowLoadsModel.Building.ThermalDescription_16,
                                 fontRegular,
                                 Brushes.Blue,
-                                130, (float)40 + 00);
+                                130, 40);
 
                 newG.DrawString("ASCE Table 7.3-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             newG.TranslateTransform(0, 20);
@@ -254,14 +254,14 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Thermal factor  Ct = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // Ct is shown here with two decimals. The Pf equation below formats Ct with F1, so a
             // value such as 1.15 reads as 1.15 here and as 1.2 (or 1.1, depending on rounding) in
             // the equation.
             newG.DrawString(_snowLoadsModel.Calculations.Ct.ToString("F2"),
                                 fontRegular,
                                 Brushes.Black,
-                                120, (float)40 + 00);
+                                120, 40);
             // The literal "n" marks a Ct entered by the user. Any other value, including null,
             // leaves out the "(User-defined)" note.
             if (_snowLoadsModel.Building.Ct_Calculated == "n")
@@ -269,14 +269,14 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("(User-defined)",
                                 fontRegular,
                                 Brushes.Black,
-                                160, (float)40 + 00);
+                                160, 40);
             }
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("ASCE Table 7.3-2",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -284,7 +284,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE Table 7.3-2",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             newG.TranslateTransform(0, 20);
@@ -292,17 +292,17 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Risk Category = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             newG.DrawString(_snowLoadsModel.Building.RiskCategory + "  -  " + _snowLoadsModel.Building.RiskCategoryDescription,
                                 fontRegular,
                                 Brushes.Blue,
-                                110, (float)40 + 00);
+                                110, 40);
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("ASCE Table 1.5-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -310,7 +310,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE Table 1.5-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
 
@@ -325,12 +325,12 @@ namespace SnowLoadsManager.Services
                                 _snowLoadsModel.Calculations.PmMax.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
 
                 newG.DrawString("ASCE Table 7.3-4",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -341,12 +341,12 @@ namespace SnowLoadsManager.Services
                                 _snowLoadsModel.Calculations.Importance.ToString("F2"),
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
 
                 newG.DrawString("ASCE Table 1.5-2",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             // Flat roof load row. The 7-22 formula has no Is term, and the older one multiplies by
@@ -356,13 +356,13 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Flat roof snow load",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("Pf = 0.7 * Ce * Ct * Pg = ",
                                 fontItalic,
                                 Brushes.Black,
-                                120, (float)40 + 00);
+                                120, 40);
                 // Worked example: with Ce 1.0, Ct 1.0 and Pg 30.0 the line reads "0.7 * 1.0 * 1.0
                 // * 30.0 = 21.0". The right-hand result is the model's Pf, not a product worked
                 // out here, so its rounding can differ from multiplying the rounded factors shown.
@@ -373,11 +373,11 @@ namespace SnowLoadsManager.Services
                                 _snowLoadsModel.Calculations.Pf.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                245, (float)40 + 00);
+                                245, 40);
                 newG.DrawString("ASCE Eq. (7.3-1)",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -385,7 +385,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Pf = 0.7 * Ce * Ct * Is * Pg = ",
                                 fontItalic,
                                 Brushes.Black,
-                                120, (float)40 + 00);
+                                120, 40);
                 newG.DrawString("0.7 * " +
                                 _snowLoadsModel.Calculations.Ce.ToString("F1") + " * " +
                                 _snowLoadsModel.Calculations.Ct.ToString("F1") + " * " +
@@ -394,18 +394,18 @@ namespace SnowLoadsManager.Services
                                 _snowLoadsModel.Calculations.Pf.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                265, (float)40 + 00);
+                                265, 40);
                 newG.DrawString("ASCE Eq. (7.3-1)",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             newG.TranslateTransform(0, 20);
             newG.DrawString("Minimum roof snow load",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 // The minimum load is shown as non-zero only below 15 degrees. Exactly 15.0 goes
@@ -415,7 +415,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("Pm = Min (Pg, Pm max) = ",
                                 fontItalic,
                                 Brushes.Black,
-                                150, (float)40 + 00);
+                                150, 40);
                     // Worked example: with Pg 30 and Pm max 20 the line reads "Min( 30.0, 20.0) =
                     // 20.0". The result comes from the model's Pm.
                     newG.DrawString("Min( " + 
@@ -424,23 +424,23 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Pm.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                285, (float)40 + 00);
+                                285, 40);
                 }
                 else
                 {
                     newG.DrawString("Pm = 0.0 " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontItalic,
                                 Brushes.Black,
-                                150, (float)40 + 00);
+                                150, 40);
                     newG.DrawString("(Roof slope >= 15 deg)",
                                 fontRegular,
                                 Brushes.Black,
-                                250, (float)40 + 00);
+                                250, 40);
                 }
                 newG.DrawString("ASCE 7.3.4",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -455,21 +455,21 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Pm = Is * Min (Pg, 20.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString( _snowLoadsModel.Calculations.Importance.ToString("F2") + 
                                         " * Min (" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ", 20.0) = " +
                                         _snowLoadsModel.Calculations.Pm.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                     fontRegular,
                                     Brushes.Black,
-                                    285, (float)40 + 00);
+                                    285, 40);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
                     {
                         newG.DrawString("Pm = Is * Min (Pg, 0.97) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         // In the "si" branch Pg is printed with two decimals, because it is a
                         // small kN/m2 number, while Pm still uses F1.
                         newG.DrawString( _snowLoadsModel.Calculations.Importance.ToString("F2") + 
@@ -478,21 +478,21 @@ namespace SnowLoadsManager.Services
                                         _snowLoadsModel.Calculations.Pm.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                     fontRegular,
                                     Brushes.Black,
-                                    285, (float)40 + 00);
+                                    285, 40);
                     }
                     else
                     {
                         newG.DrawString("Pm = Is * Min (Pg, 98.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString(_snowLoadsModel.Calculations.Importance.ToString("F2") +
                                         " * Min (" +
                                         _snowLoadsModel.Snow.Pg.ToString("F2") + ", 98.0) = " +
                                         _snowLoadsModel.Calculations.Pm.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                     fontRegular,
                                     Brushes.Black,
-                                    285, (float)40 + 00);
+                                    285, 40);
                     }
                 }
                 else
@@ -500,16 +500,16 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("Pm = 0.0 " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontItalic,
                                 Brushes.Black,
-                                150, (float)40 + 00);
+                                150, 40);
                     newG.DrawString("(Roof slope >= 15 deg)",
                                 fontRegular,
                                 Brushes.Black,
-                                250, (float)40 + 00);
+                                250, 40);
                 }
                 newG.DrawString("ASCE 7.3.4",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
 
@@ -517,7 +517,7 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Rain-on-snow surcharge",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 if (_snowLoadsModel.UnitsVariables.Units == "us")
@@ -530,7 +530,7 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Prs = 8.0 psf ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         // PmMax is printed with the default ToString() here, not F1. The number of
                         // decimals therefore follows the stored value and the current culture.
                         newG.DrawString("(Pg <= " +
@@ -539,21 +539,21 @@ namespace SnowLoadsManager.Services
                                         " / 50 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    275, (float)40 + 00);
+                                    275, 40);
                     }
                     else
                     {
                         newG.DrawString("Prs = 0.0 psf ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg > " +
                                         _snowLoadsModel.Calculations.PmMax.ToString() +
                                         " psf or Slope >= " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 50 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    250, (float)40 + 00);
+                                    250, 40);
                     }
                 }
                 else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -565,28 +565,28 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Prs = 0.38 KN/m2 ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg <= " +
                                         _snowLoadsModel.Calculations.PmMax.ToString() +
                                         " KN /m2 and Slope < " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 15.2 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    275, (float)40 + 00);
+                                    275, 40);
                     }
                     else
                     {
                         newG.DrawString("Prs = 0.0 KN/m2 ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg > " +
                                         _snowLoadsModel.Calculations.PmMax.ToString() +
                                         " KN/m2 or Slope >= " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 15.2 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    250, (float)40 + 00);
+                                    250, 40);
                     }
                 }
                 else
@@ -596,34 +596,34 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Prs = 39 Kg/m2 ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg <= " +
                                         _snowLoadsModel.Calculations.PmMax.ToString() +
                                         " Kg/m2 and Slope < " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 15.2 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    275, (float)40 + 00);
+                                    275, 40);
                     }
                     else
                     {
                         newG.DrawString("Prs = 0.0 Kg/m2 ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg > " +
                                         _snowLoadsModel.Calculations.PmMax.ToString() +
                                         " Kg/m2 or Slope >= " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 15.2 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    250, (float)40 + 00);
+                                    250, 40);
                     }
                 }
                 newG.DrawString("ASCE 7.10",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -637,24 +637,24 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Prs = 5.0 psf ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg <= 20 psf and Slope < " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 50 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    275, (float)40 + 00);
+                                    275, 40);
                     }
                     else
                     {
                         newG.DrawString("Prs = 0.0 psf ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg > 20 psf or Slope >= " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 50 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    250, (float)40 + 00);
+                                    250, 40);
                     }
                 }
                 else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -664,24 +664,24 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Prs = 0.24 KN/m2 ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg <= 0.96 KN/m2 and Slope < " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 15.2 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    250, (float)40 + 00);
+                                    250, 40);
                     }
                     else
                     {
                         newG.DrawString("Prs = 0.0 KN/m2 ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg > 0.96 KN/m2 or Slope >= " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 15.2 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    250, (float)40 + 00);
+                                    250, 40);
                     }
                 }
                 else
@@ -691,30 +691,30 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Prs = 24.5 Kg/m2 ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg <= 97.7 Kg/m2 and Slope < " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 15.2 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    250, (float)40 + 00);
+                                    250, 40);
                     }
                     else
                     {
                         newG.DrawString("Prs = 0.0 Kg/m2 ",
                                     fontItalic,
                                     Brushes.Black,
-                                    150, (float)40 + 00);
+                                    150, 40);
                         newG.DrawString("(Pg > 97.7 Kg/m2 or Slope >= " + _snowLoadsModel.Building.W.ToString("F2") +
                                         " / 15.2 deg)",
                                     fontRegular,
                                     Brushes.Black,
-                                    250, (float)40 + 00);
+                                    250, 40);
                     }
                 }
                 newG.DrawString("ASCE 7.10",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
 
@@ -724,7 +724,7 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Pf bal = Max (Pf + Prs, Pm) = ",
                                 fontItalic,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             newG.DrawString("Max (" +
                             _snowLoadsModel.Calculations.Pf.ToString("F1") + 
                             " + " + _snowLoadsModel.Calculations.Prs.ToString("F1") + ", " + 
@@ -732,13 +732,13 @@ namespace SnowLoadsManager.Services
                             _snowLoadsModel.Calculations.Pf_Bal.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                170, (float)40 + 00);
+                                170, 40);
             // The first argument is shown as "Pf + Prs" in the text, but the result printed is the
             // model's Pf_Bal as stored.
             newG.DrawString("ASCE 7.3.4",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
 
             newG.TranslateTransform(0, 60);
@@ -754,17 +754,17 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Roof slope = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // RoofSlope is shown as a rise over 12 with default formatting. The angle beside it is
             // the model's SlopeAngle in degrees, to one decimal.
             newG.DrawString(_snowLoadsModel.Building.RoofSlope.ToString() + " / 12 ",
                                 fontRegular,
                                 Brushes.Blue,
-                                90, (float)40 + 00);
+                                90, 40);
             newG.DrawString("Slope angle = " + _snowLoadsModel.Calculations.SlopeAngle.ToString("F1") + " deg",
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
             newG.TranslateTransform(0, 20);
 
             // The slippery flag chooses the label here and picks the denominator set in the Cs
@@ -774,21 +774,21 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Roof is an unobstructed slippery surface",
                                     fontRegular,
                                     Brushes.Blue,
-                                    20, (float)40 + 00);
+                                    20, 40);
             }
             else
             {
                 newG.DrawString("Roof is NOT an unobstructed slippery surface",
                                     fontRegular,
                                     Brushes.Blue,
-                                    20, (float)40 + 00);
+                                    20, 40);
             }
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("ASCE 7.4",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -796,7 +796,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE 7.4",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
 
@@ -805,7 +805,7 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Roof Slope factor ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // For 7-22 the Cs denominator depends on Ct bands: below 1.1, from 1.1 up to but not
             // including 1.2, and 1.2 or more. Slippery roofs use 65, 60 and 55. Other roofs use
             // 40, 32.5 and 25. Only the formula text changes; the number printed is the model's
@@ -822,21 +822,21 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Cs = Min ((70 - Angle) / 65, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                     else if (_snowLoadsModel.Calculations.Ct < 1.2)
                     {
                         newG.DrawString("Cs = Min ((70 - Angle) / 60, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                     else
                     {
                         newG.DrawString("Cs = Min ((70 - Angle) / 55, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                 }
                 else
@@ -846,32 +846,32 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Cs = Min ((70 - Angle) / 40, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                     else if (_snowLoadsModel.Calculations.Ct < 1.2)
                     {
                         newG.DrawString("Cs = Min ((70 - Angle) / 32.5, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                     else
                     {
                         newG.DrawString("Cs = Min ((70 - Angle) / 25, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                 }
                 // Cs is printed with F1 after the formula text, at x 285.
                 newG.DrawString(_snowLoadsModel.Calculations.Cs.ToString("F1"),
                                 fontRegular,
                                 Brushes.Black,
-                                285, (float)40 + 00);
+                                285, 40);
                 newG.DrawString("ASCE Fig. 7.4-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -886,21 +886,21 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Cs = Min ((70 - Angle) / 65, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                     else if (_snowLoadsModel.Calculations.Ct == 1.1)
                     {
                         newG.DrawString("Cs = Min ((70 - Angle) / 60, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                     else
                     {
                         newG.DrawString("Cs = Min ((70 - Angle) / 55, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                 }
                 else
@@ -910,31 +910,31 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Cs = Min ((70 - Angle) / 40, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                     else if (_snowLoadsModel.Calculations.Ct == 1.1)
                     {
                         newG.DrawString("Cs = Min ((70 - Angle) / 32.5, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                     else
                     {
                         newG.DrawString("Cs = Min ((70 - Angle) / 25, 1.0) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    110, (float)40 + 00);
+                                    110, 40);
                     }
                 }
                 newG.DrawString(_snowLoadsModel.Calculations.Cs.ToString("F1"),
                                 fontRegular,
                                 Brushes.Black,
-                                285, (float)40 + 00);
+                                285, 40);
                 newG.DrawString("ASCE Fig. 7.4-1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
 
@@ -943,26 +943,26 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Sloped roof (balanced) snow load",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // Sloped roof load Ps is Cs multiplied by the balanced flat load. Example: 1.0 * 21.0
             // = 21.0. Cs prints with one decimal, so a stored 0.615 shows as 0.6 even though Ps is
             // the stored product.
             newG.DrawString("Ps = Cs * Pf bal = ",
                                 fontItalic,
                                 Brushes.Black,
-                                195, (float)40 + 00);
+                                195, 40);
             newG.DrawString(_snowLoadsModel.Calculations.Cs.ToString("F1") + 
                             " * " + _snowLoadsModel.Calculations.Pf_Bal.ToString("F1") + " = " +
                             _snowLoadsModel.Calculations.Ps.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                290, (float)40 + 00);
+                                290, 40);
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("ASCE Eq. (7.4-1)",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -970,7 +970,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE Eq. (7.4-1)",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             newG.TranslateTransform(0, 20);
@@ -978,7 +978,7 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Snow density  γ = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // The snow density formula text and constants depend on the unit system. For "us" with
             // Pg 30: 0.13 * 30 + 14 = 17.9, which is below the 30 cap, so γ = 17.9.
             if (_snowLoadsModel.UnitsVariables.Units == "us")
@@ -986,46 +986,46 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Min (0.13 * Pg + 14, 30) = ",
                                 fontItalic,
                                 Brushes.Black,
-                                115, (float)40 + 00);
+                                115, 40);
                 newG.DrawString("Min (0.13 * " + 
                                 _snowLoadsModel.Snow.Pg.ToString("F1") + " + 14, 30) = " +
                                 _snowLoadsModel.Calculations.Density.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Pcf,
                                 fontRegular,
                                 Brushes.Black,
-                                250, (float)40 + 00);
+                                250, 40);
             }
             else if (_snowLoadsModel.UnitsVariables.Units == "si")
             {
                 newG.DrawString("Min (0.426 * Pg + 2.2, 4.7) = ",
                                 fontItalic,
                                 Brushes.Black,
-                                115, (float)40 + 00);
+                                115, 40);
                 newG.DrawString("Min (0.426 * " + 
                                 _snowLoadsModel.Snow.Pg.ToString("F1") + " + 2.2, 4.7) = " +
                                 _snowLoadsModel.Calculations.Density.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Pcf,
                                 fontRegular,
                                 Brushes.Black,
-                                260, (float)40 + 00);
+                                260, 40);
             }
             else
             {
                 newG.DrawString("Min (0.426 * Pg + 224, 481) = ",
                                 fontItalic,
                                 Brushes.Black,
-                                115, (float)40 + 00);
+                                115, 40);
                 newG.DrawString("Min (0.426 * " + 
                                 _snowLoadsModel.Snow.Pg.ToString("F1") + " + 224, 481) = " +
                                 _snowLoadsModel.Calculations.Density.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Pcf,
                                 fontRegular,
                                 Brushes.Black,
-                                260, (float)40 + 00);
+                                260, 40);
             }
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("ASCE Eq. (7.7-1)",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -1033,7 +1033,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE Eq. (7.7-1)",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
 
@@ -1042,11 +1042,11 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Balanced snow height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             newG.DrawString("hb = Ps / γ = ",
                                 fontItalic,
                                 Brushes.Black,
-                                135, (float)40 + 00);
+                                135, 40);
             // Balanced height hb = Ps / γ. Example: 21.0 / 17.9 = 1.17. Heights use two decimals
             // throughout the drift sections.
             newG.DrawString(_snowLoadsModel.Calculations.Ps.ToString("F1") +
@@ -1055,7 +1055,7 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                205, (float)40 + 00);
+                                205, 40);
             
             // -----------------------------------------------------------------------------------
 
@@ -1072,14 +1072,14 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Uniform snow height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
             // hbd uses Pf (not Pf bal) multiplied by Cs. Every drift block below subtracts this
             // height from its obstruction height to get hc, and divides hc by it for the ratio
             // check.
             newG.DrawString("hbd = Cs * Pf / γ = ",
                                 fontItalic,
                                 Brushes.Black,
-                                130, (float)40 + 00);
+                                130, 40);
             // Example: 1.0 * 21.0 / 17.9 = 1.17 with the units label from Feet.
             newG.DrawString(_snowLoadsModel.Calculations.Cs.ToString("F1") +
                             " * " + _snowLoadsModel.Calculations.Pf.ToString("F1") +
@@ -1088,13 +1088,13 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                225, (float)40 + 00);
+                                225, 40);
             if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
             {
                 newG.DrawString("ASCE 7.3.4",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
             else
@@ -1102,7 +1102,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("ASCE 7.3.4",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
             }
 
@@ -1115,45 +1115,45 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("- At Roof Step",
                                 fontUnderline,
                                 Brushes.DarkRed,
-                                20, (float)40 + 00);
+                                20, 40);
                 
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Step height  ho = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString(_snowLoadsModel.Building.Ho.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                110, (float)40 + 00);
+                                110, 40);
 
                 newG.DrawString("High roof  Lu = ",
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
                 newG.DrawString(_snowLoadsModel.Building.Lu.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                300, (float)40 + 00);
+                                300, 40);
 
                 newG.DrawString("Low roof  Ll = ",
                                 fontRegular,
                                 Brushes.Black,
-                                420, (float)40 + 00);
+                                420, 40);
                 newG.DrawString(_snowLoadsModel.Building.Ll.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                495, (float)40 + 00);
+                                495, 40);
 
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Clear height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hc = ho - hbd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                90, (float)40 + 00);
+                                90, 40);
                 // hc = ho - hbd. Example: a 5.00 step with hbd 1.17 gives hc 3.83.
                 newG.DrawString(_snowLoadsModel.Building.Ho.ToString("F2") + " - " +
                                 _snowLoadsModel.Calculations.Hb_Drift.ToString("F2") + " = " +
@@ -1161,13 +1161,13 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    170, (float)40 + 00);
+                                    170, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.1.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -1175,7 +1175,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.1.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -1188,7 +1188,7 @@ namespace SnowLoadsManager.Services
                                 _snowLoadsModel.Calculations.HcHbRatio_Step.ToString("F1"),
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 // The 0.2 comparison only changes the wording here. The drift rows below are drawn
                 // in both cases.
                 if (_snowLoadsModel.Calculations.HcHbRatio_Step < 0.2)
@@ -1196,21 +1196,21 @@ namespace SnowLoadsManager.Services
                     newG.DrawString(" <   0.2 ,  Snow drift loads are NOT required to be considered",
                                     fontRegular,
                                     Brushes.Black,
-                                    200, (float)40 + 00);
+                                    200, 40);
                 }
                 else
                 {
                     newG.DrawString(" >=   0.2 ,  Snow drift loads are required to be considered",
                                     fontRegular,
                                     Brushes.Black,
-                                    200, (float)40 + 00);
+                                    200, 40);
                 }
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -1218,7 +1218,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -1233,14 +1233,14 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         // The 7-22 windward drift is three quarters of the drift formula using the
                         // low roof length Ll. Among these three texts only the leading coefficient
                         // changes with the units (1.5, 0.85, 1.55).
                         newG.DrawString("hdw = Min (0.75 * 1.5 * ((Pg)^0.74 * (Ll)^0.7 * (W2)^1.7 / γ)^0.5, hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= Min (0.75 * 1.5 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Ll.ToString("F2") + ")^0.7 * (" +
@@ -1250,18 +1250,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
                     {
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * 0.85 * ((Pg)^0.74 * (Ll)^0.7 * (W2)^1.7 / γ)^0.5, hc ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= Min (0.75 * 0.85 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Ll.ToString("F2") + ")^0.7 * (" +
@@ -1271,18 +1271,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else
                     {
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * 1.55 * ((Pg)^0.74 * (Ll)^0.7 * (W2)^1.7 / γ)^0.5, hc ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= Min (0.75 * 1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Ll.ToString("F2") + ")^0.7 * (" +
@@ -1292,12 +1292,12 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     newG.DrawString("ASCE Eq. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else    // UP TO ASCE 16
@@ -1307,11 +1307,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * (Is)^1/2 * (0.43 * (Ll)^1/3 * (Pg + 10)^1/4 - 1.5), hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         // For editions other than 7-22 the text substitutes 20 for Ll when Ll is
                         // 20 or less, so the sheet shows the lower limit on the fetch length. The
                         // printed hdw is the model's value either way.
@@ -1325,7 +1325,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -1337,7 +1337,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -1345,11 +1345,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * (Is)^1/2 * (0.414 * (Ll)^1/3 * (Pg + 0.48)^1/4 - 0.45), hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         // In the "si" and third unit paths the lower limit on fetch length is 6.1
                         // instead of 20. This matches a metric length scale.
                         if (_snowLoadsModel.Building.Ll > 6.1)
@@ -1362,7 +1362,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -1374,7 +1374,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else
@@ -1382,11 +1382,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * (Is)^1/2 * (0.13 * (Ll)^1/3 * (Pg + 48.9)^1/4 - 0.45), hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         if (_snowLoadsModel.Building.Ll > 6.1)
                         {
                             newG.DrawString("= Min (0.75 * (" + _snowLoadsModel.Calculations.Importance.ToString("F2") +
@@ -1397,7 +1397,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -1409,13 +1409,13 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     newG.DrawString("ASCE Fig. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -1428,11 +1428,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min (1.5 * ((Pg)^0.74 * (Lu)^0.7 * (W2)^1.7 / γ)^0.5, 0.6 * Ll) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         newG.DrawString("= Min (1.5 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Lu.ToString("F2") + ")^0.7 * (" +
@@ -1443,18 +1443,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
                     {
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min (0.85 * ((Pg)^0.74 * (Lu)^0.7 * (W2)^1.7 / γ)^0.5, 0.6 * Ll) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         newG.DrawString("= Min (0.85 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Lu.ToString("F2") + ")^0.7 * (" +
@@ -1465,18 +1465,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else
                     {
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min (1.55 * ((Pg)^0.74 * (Lu)^0.7 * (W2)^1.7 / γ)^0.5, 0.6 * Ll) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         newG.DrawString("= Min (1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Lu.ToString("F2") + ")^0.7 * (" +
@@ -1487,12 +1487,12 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     newG.DrawString("ASCE Eq. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else    // UP TO ASCE 16
@@ -1502,11 +1502,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min ((Is)^1/2 * (0.43 * (Lu)^1/3 * (Pg + 10)^1/4 - 1.5), 0.6 * Ll) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         // The leeward formula for older editions has no 0.75 factor, unlike the
                         // windward one above. Lu is given the same lower limit of 20 (or 6.1) as
                         // Ll.
@@ -1521,7 +1521,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -1534,7 +1534,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -1542,11 +1542,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min ((Is)^1/2 * (0.414 * (Lu)^1/3 * (Pg + 0.48)^1/4 - 0.45), 0.6 * Ll) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         if (_snowLoadsModel.Building.Lu > 6.1)
                         {
                             newG.DrawString("= Min ((" +
@@ -1558,7 +1558,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -1571,7 +1571,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else
@@ -1579,11 +1579,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min ((Is)^1/2 * (0.13 * (Lu)^1/3 * (Pg + 48.9)^1/4 - 0.45), 0.6 * Ll) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         if (_snowLoadsModel.Building.Lu > 6.1)
                         {
                             newG.DrawString("= Min ((" +
@@ -1595,7 +1595,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -1608,13 +1608,13 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     newG.DrawString("ASCE Fig. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -1627,7 +1627,7 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Step.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    480, (float)60 + 00);
+                                    480, 60);
                 }
                 else
                 {
@@ -1635,13 +1635,13 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Step.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    480, (float)60 + 00);
+                                    480, 60);
                     newG.DrawString("Leeward drift  hdl = hc = " +
                                     _snowLoadsModel.Calculations.Hc_Step.ToString("F2") + 
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)80 + 00);
+                                    20, 80);
                     newG.TranslateTransform(0, 20);
                 }
                 
@@ -1651,11 +1651,11 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Max. drift height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hd max = Max (hdw, hdl) = ",
                                 fontItalic,
                                 Brushes.Black,
-                                110, (float)40 + 00);
+                                110, 40);
                 // The maximum drift compares Hdw_Step with Hdl_Step (after the limit), not
                 // Hdl_Step_Calculated. Hd_Step is the model's pick between them.
                 newG.DrawString("Max (" +
@@ -1665,13 +1665,13 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                250, (float)40 + 00);
+                                250, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -1679,7 +1679,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 
@@ -1689,35 +1689,35 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("- " + _snowLoadsModel.Calculations.Hd_Step_Controls + " drift controls the design ",
                                 fontRegular,
                                 Brushes.DarkGreen,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("ASCE 7.7.1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
 
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Max. drift load ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("Pd = hd * γ = ",
                                 fontItalic,
                                 Brushes.Black,
-                                100, (float)40 + 00);
+                                100, 40);
                 // Drift load Pd = hd * γ. Example: 2.50 * 17.9 = 44.8.
                 newG.DrawString(_snowLoadsModel.Calculations.Hd_Step.ToString("F2") + " * " +
                                 _snowLoadsModel.Calculations.Density.ToString("F1") + " = " +
                                 _snowLoadsModel.Calculations.Pd_Step.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                175, (float)40 + 00);
+                                175, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -1725,7 +1725,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -1738,7 +1738,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("Leeward drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                     // The short form 4 * hdl applies while the leeward drift before the limit
                     // stays within hc. Otherwise the surcharge-limited form is shown over two
                     // lines, with an extra 20 px shift. Example of the limited form: hdl 5.00 and
@@ -1749,21 +1749,21 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("wl = Min (4 * hdl, Ll) = ",
                                         fontItalic,
                                         Brushes.Black,
-                                        130, (float)40 + 00);
+                                        130, 40);
                         newG.DrawString("Min (4 * " + _snowLoadsModel.Calculations.Hdl_Step.ToString("F2") +
                                         ", " + _snowLoadsModel.Building.Ll.ToString("F2") + ") = " +
                                         _snowLoadsModel.Calculations.DriftLength_Leeward_Step.ToString("F2") +
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        240, (float)40 + 00);
+                                        240, 40);
                     }
                     else
                     {
                         newG.DrawString("wl = Min (Min (4 * hdl^2 / hc, 8 * hc), Ll) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        130, (float)40 + 00);
+                                        130, 40);
                         newG.DrawString("= Min (Min (4 * " + _snowLoadsModel.Calculations.Hdl_Step_Calculated.ToString("F2") +
                                         "^2 / " + _snowLoadsModel.Calculations.Hc_Step.ToString("F2") + "), 8 * " +
                                         _snowLoadsModel.Calculations.Hc_Step.ToString("F2") + "), " + 
@@ -1772,7 +1772,7 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
 
                         newG.TranslateTransform(0, 20);
                     }
@@ -1781,7 +1781,7 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("ASCE 7.7.1",
                                         fontRegular,
                                         Brushes.DarkRed,
-                                        x2, (float)40 + 00,
+                                        x2, 40,
                                         newStringFormat);
                     }
                     else
@@ -1789,7 +1789,7 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("ASCE 7.7.1",
                                         fontRegular,
                                         Brushes.DarkRed,
-                                        x2, (float)40 + 00,
+                                        x2, 40,
                                         newStringFormat);
                     }
 
@@ -1797,20 +1797,20 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("Windward drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                     // The windward length is shown as 8 * hdw. Example: hdw 1.20 gives 9.6, unless
                     // Ll is smaller.
                     newG.DrawString("ww = Min (8 * hdw, Ll) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    135, (float)40 + 00);
+                                    135, 40);
                     newG.DrawString("Min (8 * " + _snowLoadsModel.Calculations.Hdw_Step.ToString("F2") +
                                     ", " + _snowLoadsModel.Building.Ll.ToString("F2") + ") = " +
                                     _snowLoadsModel.Calculations.DriftLength_Windward_Step.ToString("F2") +
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    260, (float)40 + 00);
+                                    260, 40);
                     newG.TranslateTransform(0, 20);
 
                     // The string match is exact and case-sensitive. A null or differently cased
@@ -1822,7 +1822,7 @@ namespace SnowLoadsManager.Services
                                         + " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                     }
                     else
                     {
@@ -1831,7 +1831,7 @@ namespace SnowLoadsManager.Services
                                         + " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                     }
                 }
                 else
@@ -1839,7 +1839,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("Drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                     // The older-edition drift length uses hd in the short form. The long form
                     // substitutes the leeward drift before the limit.
                     if (_snowLoadsModel.Calculations.Hdl_Step_Calculated <= _snowLoadsModel.Calculations.Hc_Step)
@@ -1847,21 +1847,21 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("w = Min (4 * hd, Ll) = ",
                                         fontItalic,
                                         Brushes.Black,
-                                        80, (float)40 + 00);
+                                        80, 40);
                         newG.DrawString("Min (4 * " + _snowLoadsModel.Calculations.Hd_Step.ToString("F2") +
                                         ", " + _snowLoadsModel.Building.Ll.ToString("F2") + ") = " +
                                         _snowLoadsModel.Calculations.DriftLength_Step.ToString("F2") +
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        190, (float)40 + 00);
+                                        190, 40);
                     }
                     else
                     {
                         newG.DrawString("w = Min (Min (4 * hd^2 / hc, 8 * hc), Ll) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        80, (float)40 + 00);
+                                        80, 40);
                         newG.DrawString("= Min (Min (4 * " + _snowLoadsModel.Calculations.Hdl_Step_Calculated.ToString("F2") +
                                         "^2 / " + _snowLoadsModel.Calculations.Hc_Step.ToString("F2") + "), 8 * " +
                                         _snowLoadsModel.Calculations.Hc_Step.ToString("F2") + ") " +
@@ -1870,7 +1870,7 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
 
                         newG.TranslateTransform(0, 20);
                     }
@@ -1881,7 +1881,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -1889,7 +1889,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -1897,11 +1897,11 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Total drift height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hd total = hbd + hd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                110, (float)40 + 00);
+                                110, 40);
                 // Total height = hbd + hd. Example: 1.17 + 2.50 = 3.67.
                 newG.DrawString(_snowLoadsModel.Calculations.Hb_Drift.ToString("F2") + " + " +
                                 _snowLoadsModel.Calculations.Hd_Step.ToString("F2") + " = " +
@@ -1909,17 +1909,17 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
                 newG.TranslateTransform(0, 20);
                 
                 newG.DrawString("Total drift load ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("Ptotal = Cs * Pf + Pd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                100, (float)40 + 00);
+                                100, 40);
                 // Total load = Cs * Pf + Pd. Example: 1.0 * 21.0 + 44.8 = 65.8. The balanced part
                 // uses Pf, not Pf bal, to match hbd above.
                 newG.DrawString(_snowLoadsModel.Calculations.Cs.ToString("F1") + " * " +
@@ -1929,7 +1929,7 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
                 
             }
 
@@ -1942,7 +1942,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("- At Parapet",
                                 fontUnderline,
                                 Brushes.DarkRed,
-                                20, (float)40 + 00);
+                                20, 40);
 
                 newG.TranslateTransform(0, 20);
                 // The parapet block uses the single roof length L as the fetch for its
@@ -1950,41 +1950,41 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Parapet height  hp = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString(_snowLoadsModel.Building.Hp.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                120, (float)40 + 00);
+                                120, 40);
                 newG.DrawString("Roof Length  L = ",
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
                 newG.DrawString(_snowLoadsModel.Building.L.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                305, (float)40 + 00);
+                                305, 40);
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Clear height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hc = hp - hbd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                90, (float)40 + 00);
+                                90, 40);
                 newG.DrawString(_snowLoadsModel.Building.Hp.ToString("F2") + " - " +
                                 _snowLoadsModel.Calculations.Hb_Drift.ToString("F2") + " = " +
                                 _snowLoadsModel.Calculations.Hc_Parapet.ToString("F2") +
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                170, (float)40 + 00);
+                                170, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.1.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -1992,7 +1992,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.1.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2003,27 +2003,27 @@ namespace SnowLoadsManager.Services
                                 _snowLoadsModel.Calculations.HcHbRatio_Parapet.ToString("F1"),
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 if (_snowLoadsModel.Calculations.HcHbRatio_Parapet < 0.2)
                 {
                     newG.DrawString(" <   0.2 ,  Snow drift loads are NOT required to be considered",
                                     fontRegular,
                                     Brushes.Black,
-                                    200, (float)40 + 00);
+                                    200, 40);
                 }
                 else
                 {
                     newG.DrawString(" >=   0.2 ,  Snow drift loads are required to be considered",
                                     fontRegular,
                                     Brushes.Black,
-                                    200, (float)40 + 00);
+                                    200, 40);
                 }
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2031,7 +2031,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2043,13 +2043,13 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         // The parapet drift text has no Min with hc; the limit by hc is applied in
                         // the "Drift height" row further down.
                         newG.DrawString("hdw = 0.75 * 1.5 * ((Pg)^0.74 * (L)^0.7 * (W2)^1.7 / γ)^0.5 ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= 0.75 * 1.5 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.L.ToString("F2") + ")^0.7 * (" +
@@ -2059,18 +2059,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
                     {
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * 0.85 * ((Pg)^0.74 * (L)^0.7 * (W2)^1.7 / γ)^0.5 ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= 0.75 * 0.85 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.L.ToString("F2") + ")^0.7 * (" +
@@ -2080,18 +2080,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else
                     {
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * 1.55 * ((Pg)^0.74 * (L)^0.7 * (W2)^1.7 / γ)^0.5 ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= 0.75 * 1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.L.ToString("F2") + ")^0.7 * (" +
@@ -2101,12 +2101,12 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     newG.DrawString("ASCE Eq. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2116,11 +2116,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * (Is)^1/2 * (0.43 * (L)^1/3 * (Pg + 10)^1/4 - 1.5) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         // For older editions L gets the same lower limit of 20 (or 6.1) in the
                         // text as the step block.
                         if (_snowLoadsModel.Building.L > 20)
@@ -2132,7 +2132,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -2143,7 +2143,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -2151,11 +2151,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * (Is)^1/2 * (0.414 * (L)^1/3 * (Pg + 0.48)^1/4 - 0.45) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         if (_snowLoadsModel.Building.L > 6.1)
                         {
                             newG.DrawString("= 0.75 * (" + _snowLoadsModel.Calculations.Importance.ToString("F2") +
@@ -2165,7 +2165,7 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -2176,7 +2176,7 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else
@@ -2184,11 +2184,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * (Is)^1/2 * (0.13 * (L)^1/3 * (Pg + 48.9)^1/4 - 0.45) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         if (_snowLoadsModel.Building.L > 6.1)
                         {
                             newG.DrawString("= 0.75 * (" + _snowLoadsModel.Calculations.Importance.ToString("F2") +
@@ -2198,7 +2198,7 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -2209,13 +2209,13 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     newG.DrawString("ASCE Fig. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2227,7 +2227,7 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Parapet.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    410, (float)60 + 00);
+                                    410, 60);
                 }
                 else
                 {
@@ -2235,18 +2235,18 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Parapet.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    410, (float)60 + 00);
+                                    410, 60);
                 }
 
                 newG.TranslateTransform(0, 40);
                 newG.DrawString("Drift height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hdw = Min (hdw, hc) = ",
                                 fontItalic,
                                 Brushes.Black,
-                                80, (float)40 + 00);
+                                80, 40);
                 // Drift height: the smaller of the unlimited drift and hc. Example: Min(4.20,
                 // 3.83) = 3.83.
                 newG.DrawString("Min (" +
@@ -2256,13 +2256,13 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                200, (float)40 + 00);
+                                200, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2270,7 +2270,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2278,23 +2278,23 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Max. drift load ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("Pd = hdw * γ = ",
                                 fontItalic,
                                 Brushes.Black,
-                                100, (float)40 + 00);
+                                100, 40);
                 newG.DrawString(_snowLoadsModel.Calculations.Hd_Parapet.ToString("F2") + " * " +
                                 _snowLoadsModel.Calculations.Density.ToString("F1") + " = " +
                                 _snowLoadsModel.Calculations.Pd_Parapet.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                180, (float)40 + 00);
+                                180, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2302,7 +2302,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2313,27 +2313,27 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("Drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                     // The 7-22 length uses Hdw_Parapet, while the older edition uses Hd_Parapet in
                     // its short form.
                     newG.DrawString("w = Min (8 * hdw, L) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    80, (float)40 + 00);
+                                    80, 40);
                     newG.DrawString("Min (8 * " + _snowLoadsModel.Calculations.Hdw_Parapet.ToString("F2") +
                                     ", " + _snowLoadsModel.Building.L.ToString("F2") + ") = " +
                                     _snowLoadsModel.Calculations.DriftLength_Parapet.ToString("F2") +
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    205, (float)40 + 00);
+                                    205, 40);
                 }
                 else
                 {
                     newG.DrawString("Drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                     // The older-edition branch tests the limited drift against hc. After the limit
                     // by hc this is usually true, so the long form appears only when the stored
                     // values allow it.
@@ -2342,21 +2342,21 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("w = Min (4 * hdw, L) = ",
                                         fontItalic,
                                         Brushes.Black,
-                                        80, (float)40 + 00);
+                                        80, 40);
                         newG.DrawString("Min (4 * " + _snowLoadsModel.Calculations.Hd_Parapet.ToString("F2") +
                                         ", " + _snowLoadsModel.Building.L.ToString("F2") + ") = " +
                                         _snowLoadsModel.Calculations.DriftLength_Parapet.ToString("F2") +
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        195, (float)40 + 00);
+                                        195, 40);
                     }
                     else
                     {
                         newG.DrawString("w = Min (Min (4 * hdw^2 / hc, 8 * hc), L) = ",
                                         fontItalic,
                                         Brushes.Black,
-                                        80, (float)40 + 00);
+                                        80, 40);
                         newG.DrawString("Min (Min (4 * " + _snowLoadsModel.Calculations.Hd_Parapet.ToString("F2") +
                                         "^2 / " + _snowLoadsModel.Calculations.Hd_Parapet.ToString("F2") +
                                         "), " + _snowLoadsModel.Building.L.ToString("F2") + ") = " +
@@ -2364,7 +2364,7 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        290, (float)40 + 00);
+                                        290, 40);
                     }
                 }
 
@@ -2373,7 +2373,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2381,7 +2381,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2389,28 +2389,28 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Total drift height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hd total = hbd + hdw = ",
                                 fontItalic,
                                 Brushes.Black,
-                                110, (float)40 + 00);
+                                110, 40);
                 newG.DrawString(_snowLoadsModel.Calculations.Hb_Drift.ToString("F2") + " + " +
                                 _snowLoadsModel.Calculations.Hd_Parapet.ToString("F2") + " = " +
                                 _snowLoadsModel.Calculations.Hdtotal_Parapet.ToString("F2") +
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                225, (float)40 + 00);
+                                225, 40);
                 newG.TranslateTransform(0, 20);
 
                 newG.DrawString("Total drift load ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("Ptotal = Cs * Pf + Pd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                100, (float)40 + 00);
+                                100, 40);
                 // Same total as the step block: Cs * Pf + Pd_Parapet.
                 newG.DrawString(_snowLoadsModel.Calculations.Cs.ToString("F1") + " * " +
                                 _snowLoadsModel.Calculations.Pf.ToString("F1") + " + " +
@@ -2419,7 +2419,7 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
 
             }
 
@@ -2432,7 +2432,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("- At Roof Projection",
                                 fontUnderline,
                                 Brushes.DarkRed,
-                                20, (float)40 + 00);
+                                20, 40);
 
                 newG.TranslateTransform(0, 20);
                 // The projection block shows both side lengths, but uses only the larger one,
@@ -2441,50 +2441,50 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Projection height  hpr = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString(_snowLoadsModel.Building.Hpr.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                140, (float)40 + 00);
+                                140, 40);
                 newG.DrawString("Left roof  Lleft = ",
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
                 newG.DrawString(_snowLoadsModel.Building.Lleft.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                305, (float)40 + 00);
+                                305, 40);
                 newG.DrawString("Right roof  Lright = ",
                                 fontRegular,
                                 Brushes.Black,
-                                420, (float)40 + 00);
+                                420, 40);
                 newG.DrawString(_snowLoadsModel.Building.Lright.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                520, (float)40 + 00);
+                                520, 40);
 
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Clear height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hc = hpr - hbd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                90, (float)40 + 00);
+                                90, 40);
                 newG.DrawString(_snowLoadsModel.Building.Hpr.ToString("F2") + " - " +
                                 _snowLoadsModel.Calculations.Hb_Drift.ToString("F2") + " = " +
                                 _snowLoadsModel.Calculations.Hc_Projection.ToString("F2") +
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                170, (float)40 + 00);
+                                170, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.1.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2492,7 +2492,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.1.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2503,27 +2503,27 @@ namespace SnowLoadsManager.Services
                                 _snowLoadsModel.Calculations.HcHbRatio_Projection.ToString("F1"),
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 if (_snowLoadsModel.Calculations.HcHbRatio_Projection < 0.2)
                 {
                     newG.DrawString(" <   0.2 ,  Snow drift loads are NOT required to be considered",
                                     fontRegular,
                                     Brushes.Black,
-                                    200, (float)40 + 00);
+                                    200, 40);
                 }
                 else
                 {
                     newG.DrawString(" >=   0.2 ,  Snow drift loads are required to be considered",
                                     fontRegular,
                                     Brushes.Black,
-                                    200, (float)40 + 00);
+                                    200, 40);
                 }
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2531,7 +2531,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2543,11 +2543,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * 1.5 * ((Pg)^0.74 * (L)^0.7 * (W2)^1.7 / γ)^0.5 ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         // The larger of the two side lengths is worked out here just for display.
                         // The model's Hdw_Projection is expected to use the same length, or the
                         // substituted numbers will not match the result.
@@ -2560,18 +2560,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
                     {
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * 0.85 * ((Pg)^0.74 * (L)^0.7 * (W2)^1.7 / γ)^0.5 ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= 0.75 * 0.85 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright).ToString("F2") + ")^0.7 * (" +
@@ -2581,18 +2581,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else
                     {
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * 1.55 * ((Pg)^0.74 * (L)^0.7 * (W2)^1.7 / γ)^0.5 ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= 0.75 * 1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright).ToString("F2") + ")^0.7 * (" +
@@ -2602,12 +2602,12 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     newG.DrawString("ASCE Eq. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2617,11 +2617,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * (Is)^1/2 * (0.43 * (L)^1/3 * (Pg + 10)^1/4 - 1.5) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         // The lower limit on fetch length is applied to the larger side length in
                         // the same way as in the parapet block.
                         if (Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright) > 20)
@@ -2633,7 +2633,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -2644,7 +2644,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -2652,11 +2652,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * (Is)^1/2 * (0.414 * (L)^1/3 * (Pg + 0.48)^1/4 - 0.45) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         if (Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright) > 6.1)
                         {
                             newG.DrawString("= 0.75 * (" + _snowLoadsModel.Calculations.Importance.ToString("F2") +
@@ -2666,7 +2666,7 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -2677,7 +2677,7 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else
@@ -2685,11 +2685,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = 0.75 * (Is)^1/2 * (0.13 * (L)^1/3 * (Pg + 48.9)^1/4 - 0.45) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         if (Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright) > 6.1)
                         {
                             newG.DrawString("= 0.75 * (" + _snowLoadsModel.Calculations.Importance.ToString("F2") +
@@ -2699,7 +2699,7 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -2710,13 +2710,13 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     newG.DrawString("ASCE Fig. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2727,7 +2727,7 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Projection.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    410, (float)60 + 00);
+                                    410, 60);
                 }
                 else
                 {
@@ -2735,18 +2735,18 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Projection.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    410, (float)60 + 00);
+                                    410, 60);
                 }
 
                 newG.TranslateTransform(0, 40);
                 newG.DrawString("Drift height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hdw = Min (hdw max, hc) = ",
                                 fontItalic,
                                 Brushes.Black,
-                                80, (float)40 + 00);
+                                80, 40);
                 newG.DrawString("Min (" +
                                 _snowLoadsModel.Calculations.Hd_Max_Projection.ToString("F2") + ", " +
                                 _snowLoadsModel.Calculations.Hc_Projection.ToString("F2") + ") = " +
@@ -2754,13 +2754,13 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                215, (float)40 + 00);
+                                215, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2768,7 +2768,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2776,23 +2776,23 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Max. drift load ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("Pd = hdw * γ = ",
                                 fontItalic,
                                 Brushes.Black,
-                                100, (float)40 + 00);
+                                100, 40);
                 newG.DrawString(_snowLoadsModel.Calculations.Hd_Projection.ToString("F2") + " * " +
                                 _snowLoadsModel.Calculations.Density.ToString("F1") + " = " +
                                 _snowLoadsModel.Calculations.Pd_Projection.ToString("F1") + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                180, (float)40 + 00);
+                                180, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2800,7 +2800,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2811,11 +2811,11 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("Drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                     newG.DrawString("w = Min (8 * hdw, L) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    80, (float)40 + 00);
+                                    80, 40);
                     // The drift length text uses the larger side length as the upper limit.
                     newG.DrawString("Min (8 * " + _snowLoadsModel.Calculations.Hdw_Projection.ToString("F2") + 
                                     ", " + Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright).ToString("F2") + ") = " +
@@ -2823,34 +2823,34 @@ namespace SnowLoadsManager.Services
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    200, (float)40 + 00);
+                                    200, 40);
                 }
                 else
                 {
                     newG.DrawString("Drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                     if (_snowLoadsModel.Calculations.Hd_Projection <= _snowLoadsModel.Calculations.Hc_Projection)
                     {
                         newG.DrawString("w = Min (4 * hdw, L) = ",
                                         fontItalic,
                                         Brushes.Black,
-                                        80, (float)40 + 00);
+                                        80, 40);
                         newG.DrawString("Min (4 * " + _snowLoadsModel.Calculations.Hd_Projection.ToString("F2") +
                                         ", " + Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright).ToString("F2") + ") = " +
                                         _snowLoadsModel.Calculations.DriftLength_Projection.ToString("F2") +
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        195, (float)40 + 00);
+                                        195, 40);
                     }
                     else
                     {
                         newG.DrawString("w = Min (Min (4 * hdw^2 / hc, 8 * hc), L) = ",
                                         fontItalic,
                                         Brushes.Black,
-                                        80, (float)40 + 00);
+                                        80, 40);
                         newG.DrawString("Min (Min (4 * " + _snowLoadsModel.Calculations.Hd_Projection.ToString("F2") +
                                         "^2 / " + _snowLoadsModel.Calculations.Hd_Projection.ToString("F2") +
                                         "), " + Math.Max(_snowLoadsModel.Building.Lleft, _snowLoadsModel.Building.Lright).ToString("F2") + ") = " +
@@ -2858,7 +2858,7 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        290, (float)40 + 00);
+                                        290, 40);
                     }
                 }
 
@@ -2867,7 +2867,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2875,7 +2875,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2883,28 +2883,28 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Total drift height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hd total = hbd + hdw = ",
                                 fontItalic,
                                 Brushes.Black,
-                                110, (float)40 + 00);
+                                110, 40);
                 newG.DrawString(_snowLoadsModel.Calculations.Hb_Drift.ToString("F2") + " + " +
                                 _snowLoadsModel.Calculations.Hd_Projection.ToString("F2") + " = " +
                                 _snowLoadsModel.Calculations.Hdtotal_Projection.ToString("F2") +
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                225, (float)40 + 00);
+                                225, 40);
                 newG.TranslateTransform(0, 20);
 
                 newG.DrawString("Total drift load ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("Ptotal = Cs * Pf + Pd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                100, (float)40 + 00);
+                                100, 40);
                 newG.DrawString(_snowLoadsModel.Calculations.Cs.ToString("F1") + " * " +
                                 _snowLoadsModel.Calculations.Pf.ToString("F1") + " + " +
                                 _snowLoadsModel.Calculations.Pd_Projection.ToString("F1") + " = " +
@@ -2912,7 +2912,7 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
             }
 
             // ***********************************************************************
@@ -2924,57 +2924,57 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("- At Adjacent Structure",
                                 fontUnderline,
                                 Brushes.DarkRed,
-                                20, (float)40 + 00);
+                                20, 40);
 
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Height difference  h = ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString(_snowLoadsModel.Building.H.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                130, (float)40 + 00);
+                                130, 40);
                 newG.DrawString("High roof  Lup = ",
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
                 newG.DrawString(_snowLoadsModel.Building.Lup.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                305, (float)40 + 00);
+                                305, 40);
                 newG.DrawString("Low roof  Llow = ",
                                 fontRegular,
                                 Brushes.Black,
-                                420, (float)40 + 00);
+                                420, 40);
                 newG.DrawString(_snowLoadsModel.Building.Llow.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                510, (float)40 + 00);
+                                510, 40);
 
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Clear height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 // hc = h - hbd, where h is the height difference between the two roofs.
                 newG.DrawString("hc = h - hbd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                90, (float)40 + 00);
+                                90, 40);
                 newG.DrawString(_snowLoadsModel.Building.H.ToString("F2") + " - " +
                                 _snowLoadsModel.Calculations.Hb_Drift.ToString("F2") + " = " +
                                 _snowLoadsModel.Calculations.Hc_Adjacent.ToString("F2") +
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                160, (float)40 + 00);
+                                160, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.1.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -2982,7 +2982,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.1.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -2993,27 +2993,27 @@ namespace SnowLoadsManager.Services
                                 _snowLoadsModel.Calculations.HcHbRatio_Adjacent.ToString("F1"),
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 if (_snowLoadsModel.Calculations.HcHbRatio_Adjacent < 0.2)
                 {
                     newG.DrawString(" <   0.2 ,  Snow drift loads are NOT required to be considered",
                                     fontRegular,
                                     Brushes.Black,
-                                    200, (float)40 + 00);
+                                    200, 40);
                 }
                 else
                 {
                     newG.DrawString(" >=   0.2 ,  Snow drift loads are required to be considered",
                                     fontRegular,
                                     Brushes.Black,
-                                    200, (float)40 + 00);
+                                    200, 40);
                 }
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -3021,7 +3021,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -3029,7 +3029,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("- Assuming no building separation  S = 0,",
                                 fontRegular,
                                 Brushes.DarkGreen,
-                                20, (float)40 + 00);
+                                20, 40);
 
                 newG.TranslateTransform(0, 20);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
@@ -3039,13 +3039,13 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         // The windward drift with no separation uses the low roof Llow as fetch
                         // and is limited by hc in the formula text.
                         newG.DrawString("hdw = Min (0.75 * 1.5 * ((Pg)^0.74 * (Llow)^0.7 * (W2)^1.7 / γ)^0.5, hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= Min (0.75 * 1.5 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Llow.ToString("F2") + ")^0.7 * (" +
@@ -3056,18 +3056,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
                     {
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * 0.85 * ((Pg)^0.74 * (Llow)^0.7 * (W2)^1.7 / γ)^0.5, hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= Min (0.75 * 0.85 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Llow.ToString("F2") + ")^0.7 * (" +
@@ -3078,18 +3078,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else
                     {
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * 1.55 * ((Pg)^0.74 * (Llow)^0.7 * (W2)^1.7 / γ)^0.5, hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         newG.DrawString("= Min (0.75 * 1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Llow.ToString("F2") + ")^0.7 * (" +
@@ -3100,12 +3100,12 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     newG.DrawString("ASCE Eq. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -3115,11 +3115,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * (Is)^1/2 * (0.43 * (Llow)^1/3 * (Pg + 10)^1/4 - 1.5), hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         // The older edition gives Llow the same lower limit of 20 or 6.1 in the
                         // text.
                         if (_snowLoadsModel.Building.Llow > 20)
@@ -3132,7 +3132,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -3144,7 +3144,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -3152,11 +3152,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * (Is)^1/2 * (0.414 * (Llow)^1/3 * (Pg + 0.48)^1/4 - 0.45), hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         if (_snowLoadsModel.Building.Llow > 6.1)
                         {
                             newG.DrawString("= Min (0.75 * (" + _snowLoadsModel.Calculations.Importance.ToString("F2") +
@@ -3167,7 +3167,7 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -3179,7 +3179,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else
@@ -3187,11 +3187,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Windward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdw = Min (0.75 * (Is)^1/2 * (0.13 * (Llow)^1/3 * (Pg + 48.9)^1/4 - 0.45), hc) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        100, (float)40 + 00);
+                                        100, 40);
                         if (_snowLoadsModel.Building.Llow > 6.1)
                         {
                             newG.DrawString("= Min (0.75 * (" + _snowLoadsModel.Calculations.Importance.ToString("F2") +
@@ -3202,7 +3202,7 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -3214,13 +3214,13 @@ namespace SnowLoadsManager.Services
                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     newG.DrawString("ASCE Fig. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -3231,37 +3231,37 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("Windward drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                     // The label text reads Ll, but the numbers substituted are Llow.
                     newG.DrawString("ww = Min (8 * hdw, Ll) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    135, (float)40 + 00);
+                                    135, 40);
                     newG.DrawString("Min (8 * " + _snowLoadsModel.Calculations.Hdw_Adjacent_noS.ToString("F2") +
                                     ", " + _snowLoadsModel.Building.Llow.ToString("F2") + ") = " +
                                     _snowLoadsModel.Calculations.DriftLength_Windward_Adjacent_noS.ToString("F2") +
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    260, (float)40 + 00);
+                                    260, 40);
                 }
                 else
                 {
                     newG.DrawString("Drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                     newG.DrawString("w = Min (4 * hd, Ll) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    80, (float)40 + 00);
+                                    80, 40);
                     newG.DrawString("Min (4 * " + _snowLoadsModel.Calculations.Hdw_Adjacent_noS.ToString("F2") +
                                     ", " + _snowLoadsModel.Building.Llow.ToString("F2") + ") = " +
                                     _snowLoadsModel.Calculations.DriftLength_Windward_Adjacent_noS.ToString("F2") +
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    190, (float)40 + 00);
+                                    190, 40);
                 }
 
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
@@ -3269,7 +3269,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -3277,7 +3277,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -3290,13 +3290,13 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         // The leeward drift uses the high roof Lup as fetch, capped at 0.6 * Llow.
                         // The printed value is the one before the limit.
                         newG.DrawString("hdl = Min (1.5 * ((Pg)^0.74 * (Lup)^0.7 * (W2)^1.7 / γ)^0.5, 0.6 * Llow) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         newG.DrawString("= Min (1.5 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Lup.ToString("F2") + ")^0.7 * (" +
@@ -3307,18 +3307,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
                     {
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min (0.85 * ((Pg)^0.74 * (Lup)^0.7 * (W2)^1.7 / γ)^0.5, 0.6 * Llow) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         newG.DrawString("= Min (0.85 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Lup.ToString("F2") + ")^0.7 * (" +
@@ -3329,18 +3329,18 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     else
                     {
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min (1.55 * ((Pg)^0.74 * (Lup)^0.7 * (W2)^1.7 / γ)^0.5, 0.6 * Llow) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         newG.DrawString("= Min (1.55 * ((" +
                                         _snowLoadsModel.Snow.Pg.ToString("F1") + ")^0.74 * (" +
                                         _snowLoadsModel.Building.Lup.ToString("F2") + ")^0.7 * (" +
@@ -3351,12 +3351,12 @@ namespace SnowLoadsManager.Services
                                         " " + _snowLoadsModel.UnitsVariables.Feet,
                                         fontRegular,
                                         Brushes.Black,
-                                        30, (float)60 + 00);
+                                        30, 60);
                     }
                     newG.DrawString("ASCE Eq. 7.6-1",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -3366,11 +3366,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min ((Is)^1/2 * (0.43 * (Lup)^1/3 * (Pg + 10)^1/4 - 1.5), 0.6 * Llow) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         if (_snowLoadsModel.Building.Lup > 20)
                         {
                             newG.DrawString("= Min ((" +
@@ -3382,7 +3382,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -3395,7 +3395,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else if (_snowLoadsModel.UnitsVariables.Units == "si")
@@ -3403,11 +3403,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min ((Is)^1/2 * (0.414 * (Lup)^1/3 * (Pg + 0.48)^1/4 - 0.45), 0.6 * Llow) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         if (_snowLoadsModel.Building.Lup > 6.1)
                         {
                             newG.DrawString("= Min ((" +
@@ -3419,7 +3419,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -3432,7 +3432,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     else
@@ -3440,11 +3440,11 @@ namespace SnowLoadsManager.Services
                         newG.DrawString("Leeward drift ",
                                         fontRegular,
                                         Brushes.Black,
-                                        20, (float)40 + 00);
+                                        20, 40);
                         newG.DrawString("hdl = Min ((Is)^1/2 * (0.13 * (Lup)^1/3 * (Pg + 48.9)^1/4 - 0.45), 0.6 * Llow) ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                         if (_snowLoadsModel.Building.Lup > 6.1)
                         {
                             newG.DrawString("= Min ((" +
@@ -3456,7 +3456,7 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                         else
                         {
@@ -3469,13 +3469,13 @@ namespace SnowLoadsManager.Services
                                             " " + _snowLoadsModel.UnitsVariables.Feet,
                                             fontRegular,
                                             Brushes.Black,
-                                            30, (float)60 + 00);
+                                            30, 60);
                         }
                     }
                     newG.DrawString("ASCE Fig. 7.6-1",
                             fontRegular,
                             Brushes.DarkRed,
-                            x2, (float)40 + 00,
+                            x2, 40,
                             newStringFormat);
                 }
 
@@ -3487,7 +3487,7 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Adjacent.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    480, (float)60 + 00);
+                                    480, 60);
                 }
                 else
                 {
@@ -3495,13 +3495,13 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Adjacent.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    480, (float)60 + 00);
+                                    480, 60);
                     newG.DrawString("Leeward drift  hdl = hc = " +
                                     _snowLoadsModel.Calculations.Hc_Adjacent.ToString("F2") +
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)80 + 00);
+                                    20, 80);
                     newG.TranslateTransform(0, 20);
                 }
 
@@ -3509,7 +3509,7 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Leeward drift length ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 // The leeward length chooses its formula by Hdl_Adjacent_noS (the no-separation
                 // drift after the limit) compared with hc.
                 if (_snowLoadsModel.Calculations.Hdl_Adjacent_noS <= _snowLoadsModel.Calculations.Hc_Adjacent)
@@ -3517,21 +3517,21 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("wl = Min (4 * hdl, Llow) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    120, (float)40 + 00);
+                                    120, 40);
                     newG.DrawString("Min (4 * " + _snowLoadsModel.Calculations.Hdl_Adjacent_noS.ToString("F2") +
                                     ", " + _snowLoadsModel.Building.Llow.ToString("F2") + ") = " +
                                     _snowLoadsModel.Calculations.DriftLength_Leeward_Adjacent_noS.ToString("F2") +
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    250, (float)40 + 00);
+                                    250, 40);
                 }
                 else
                 {
                     newG.DrawString("wl = Min (Min (4 * hdl^2 / hc, 8 * hc), Llow) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    120, (float)40 + 00);
+                                    120, 40);
                     newG.DrawString("Min (Min (4 * " + _snowLoadsModel.Calculations.Hdl_Adjacent_noS.ToString("F2") +
                                     "^2 / " + _snowLoadsModel.Calculations.Hc_Adjacent.ToString("F2") + "), " +
                                     _snowLoadsModel.Building.Llow.ToString("F2") + ") = " +
@@ -3539,7 +3539,7 @@ namespace SnowLoadsManager.Services
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    345, (float)40 + 00);
+                                    345, 40);
                 }
 
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
@@ -3547,7 +3547,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -3555,7 +3555,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -3563,18 +3563,18 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("- Consider the building separation ",
                                 fontRegular,
                                 Brushes.DarkGreen,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("S = " + _snowLoadsModel.Building.S.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Blue,
-                                195, (float)40 + 00);
+                                195, 40);
 
                 newG.TranslateTransform(0, 20);
 
                 newG.DrawString("Windward drift",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 
                     // Windward drift reduced for separation: hdw * (1 - S / w). Example: hdw 2.00,
                     // S 4.00 and w 16.00 give 2.00 * 0.75 = 1.50. A w of zero makes the displayed
@@ -3582,7 +3582,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("hdw = hdw * (1 - S / w) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    100, (float)40 + 00);
+                                    100, 40);
 
                     newG.DrawString(_snowLoadsModel.Calculations.Hdw_Adjacent_noS.ToString("F2") + " * (1 - " +
                                     _snowLoadsModel.Building.S.ToString("F2") + " / " +
@@ -3590,14 +3590,14 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hdw_Adjacent.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    230, (float)40 + 00);
+                                    230, 40);
 
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -3605,7 +3605,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -3614,11 +3614,11 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("Windward drift length ",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                 newG.DrawString("ww = ww - S = ",
                                 fontItalic,
                                 Brushes.Black,
-                                135, (float)40 + 00);
+                                135, 40);
                 // The windward length shrinks by S. Example: 16.00 - 4.00 = 12.00.
                 newG.DrawString(_snowLoadsModel.Calculations.DriftLength_Windward_Adjacent_noS.ToString("F2") + " - " +
                                 _snowLoadsModel.Building.S.ToString("F2") + " = " +
@@ -3626,19 +3626,19 @@ namespace SnowLoadsManager.Services
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    215, (float)40 + 00);
+                                    215, 40);
 
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Leeward drift",
                                     fontRegular,
                                     Brushes.Black,
-                                    20, (float)40 + 00);
+                                    20, 40);
                 // Leeward drift with separation is limited by (6 * H - S) / 6. Example: H 3.00 and
                 // S 4.00 give (18 - 4) / 6 = 2.33.
                 newG.DrawString("hdl = Min (hdl, (6 * H - S) / 6) = ",
                                         fontItalic,
                                         Brushes.Black,
-                                        90, (float)40 + 00);
+                                        90, 40);
                 newG.DrawString("Min (" + _snowLoadsModel.Calculations.Hdl_Adjacent_noS.ToString("F2") +
                                 ", (6 * " + _snowLoadsModel.Building.H.ToString("F2") + " - " +
                                 _snowLoadsModel.Building.S.ToString("F2") + ") / 6) = " +
@@ -3646,13 +3646,13 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                250, (float)40 + 00);
+                                250, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -3660,7 +3660,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -3668,11 +3668,11 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Leeward drift length ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("wl = Min (wl, 6 * H - S) = ",
                                     fontItalic,
                                     Brushes.Black,
-                                    125, (float)40 + 00);
+                                    125, 40);
                 // The leeward length is limited by 6 * H - S. Example: H 3.00 and S 4.00 give
                 // 14.00.
                 newG.DrawString("Min (" +
@@ -3683,17 +3683,17 @@ namespace SnowLoadsManager.Services
                                     " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    255, (float)40 + 00);
+                                    255, 40);
 
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Max. drift height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hd max = Max (hdw, hdl) = ",
                                 fontItalic,
                                 Brushes.Black,
-                                110, (float)40 + 00);
+                                110, 40);
                 // The maximum drift uses the separation-adjusted values. The hc comparison is
                 // drawn on the same row at x 390.
                 newG.DrawString("Max (" +
@@ -3703,7 +3703,7 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                250, (float)40 + 00);
+                                250, 40);
 
                 if (_snowLoadsModel.Calculations.Hd_Adjacent < _snowLoadsModel.Calculations.Hc_Adjacent)
                 {
@@ -3711,7 +3711,7 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Adjacent.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    390, (float)40 + 00);
+                                    390, 40);
                 }
                 else
                 {
@@ -3719,7 +3719,7 @@ namespace SnowLoadsManager.Services
                                     _snowLoadsModel.Calculations.Hc_Adjacent.ToString("F2") + " " + _snowLoadsModel.UnitsVariables.Feet,
                                     fontRegular,
                                     Brushes.Black,
-                                    390, (float)40 + 00);
+                                    390, 40);
                 }
 
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
@@ -3727,7 +3727,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -3735,7 +3735,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -3745,22 +3745,22 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("- " + _snowLoadsModel.Calculations.Hd_Adjacent_Controls + " drift controls the design ",
                                 fontRegular,
                                 Brushes.DarkGreen,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("ASCE 7.7.1",
                                 fontRegular,
                                 Brushes.DarkRed,
-                                x2, (float)40 + 00,
+                                x2, 40,
                                 newStringFormat);
 
                 newG.TranslateTransform(0, 20);
                 newG.DrawString("Max. drift load ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("Pd = hd * γ = ",
                                 fontItalic,
                                 Brushes.Black,
-                                100, (float)40 + 00);
+                                100, 40);
                 // Pd = hd * γ, using the adjusted maximum drift.
                 newG.DrawString(_snowLoadsModel.Calculations.Hd_Adjacent.ToString("F2") + " * " +
                                 _snowLoadsModel.Calculations.Density.ToString("F1") + " = " +
@@ -3768,13 +3768,13 @@ namespace SnowLoadsManager.Services
                                 + " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                175, (float)40 + 00);
+                                175, 40);
                 if (_snowLoadsModel.CriteriaVariables.DesignCode == "ASCE 7-22")
                 {
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
                 else
@@ -3782,7 +3782,7 @@ namespace SnowLoadsManager.Services
                     newG.DrawString("ASCE 7.7.2",
                                     fontRegular,
                                     Brushes.DarkRed,
-                                    x2, (float)40 + 00,
+                                    x2, 40,
                                     newStringFormat);
                 }
 
@@ -3790,28 +3790,28 @@ namespace SnowLoadsManager.Services
                 newG.DrawString("Total drift height ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("hd total = hbd + hd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                110, (float)40 + 00);
+                                110, 40);
                 newG.DrawString(_snowLoadsModel.Calculations.Hb_Drift.ToString("F2") + " + " +
                                 _snowLoadsModel.Calculations.Hd_Adjacent.ToString("F2") + " = " +
                                 _snowLoadsModel.Calculations.Hdtotal_Adjacent.ToString("F2") +
                                 " " + _snowLoadsModel.UnitsVariables.Feet,
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
                 newG.TranslateTransform(0, 20);
 
                 newG.DrawString("Total drift load ",
                                 fontRegular,
                                 Brushes.Black,
-                                20, (float)40 + 00);
+                                20, 40);
                 newG.DrawString("Ptotal = Cs * Pf + Pd = ",
                                 fontItalic,
                                 Brushes.Black,
-                                100, (float)40 + 00);
+                                100, 40);
                 // Total load = Cs * Pf + Pd_Adjacent, the same form as the other drift blocks.
                 newG.DrawString(_snowLoadsModel.Calculations.Cs.ToString("F1") + " * " +
                                 _snowLoadsModel.Calculations.Pf.ToString("F1") + " + " +
@@ -3820,7 +3820,7 @@ namespace SnowLoadsManager.Services
                                 " " + _snowLoadsModel.UnitsVariables.Psf,
                                 fontRegular,
                                 Brushes.Black,
-                                220, (float)40 + 00);
+                                220, 40);
             }
 
             // **************************************************************************
@@ -3838,11 +3838,11 @@ namespace SnowLoadsManager.Services
             newG.DrawString("Design Code  ...................",
                                 fontRegular,
                                 Brushes.Black,
-                                300, (float)40 + 00);
+                                300, 40);
             newG.DrawString(_snowLoadsModel.CriteriaVariables.DesignCode,
                                 fontRegular,
                                 Brushes.Blue,
-                                470, (float)40 + 00);
+                                470, 40);
 
             newG.Dispose();
             newStringFormat.Dispose();
