@@ -86,5 +86,22 @@ namespace Suite.Tests
             view.Calculate();
             Assert.Equal(0.0025926, view.Model.OutputVariables.Deflection[1, 6], 7);
         }
+
+        [Fact]
+        public void RightOverhangGovernsTheAbsoluteDeflectionLimits()
+        {
+            // Absolute limits only, no L/n control: the right overhang's tip governs.
+            var view = View(2, new object[] { "Right Cantilever", "Concentrated", "L", 1.0, 0.0, 4.0, 0.0, 0.0 });
+            view.Model.Geometry.RightCantExists = "y";
+            view.Model.Geometry.SpanLength[7] = 4;
+            var criteria = view.Model.CriteriaVariables;
+            criteria.Interior_LDelta = criteria.Cantilever_LDelta = "n";
+            criteria.Interior_delta = criteria.Cantilever_delta = "y";
+            criteria.Allow_delta_A = criteria.Allow_delta_B = criteria.Allow_delta_C = criteria.Allow_delta_D = 1;
+            criteria.AllowCantilever_delta_A = criteria.AllowCantilever_delta_B = criteria.AllowCantilever_delta_C = criteria.AllowCantilever_delta_D = 1;
+            view.Calculate();
+            Assert.Equal(7, view.Model.OutputVariables.K_maxDeflectionLT);
+            Assert.Equal(2, view.Model.OutputVariables.KSupp_maxDeflectionLT);
+        }
     }
 }

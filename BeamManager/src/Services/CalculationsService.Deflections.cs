@@ -766,6 +766,7 @@ namespace BeamManager.Services
                 CantileverRatioAux_B = Math.Max(_beamModel.OutputVariables.Deflection[2, 6], _beamModel.OutputVariables.Deflection[2, 7]) / _beamModel.CriteriaVariables.AllowCantilever_delta_B;
                 CantileverRatioAux_C = Math.Max(_beamModel.OutputVariables.Deflection[8, 6], _beamModel.OutputVariables.Deflection[8, 7]) / _beamModel.CriteriaVariables.AllowCantilever_delta_C;
                 CantileverRatioAux_D = Math.Max(_beamModel.OutputVariables.Deflection[8, 6], _beamModel.OutputVariables.Deflection[8, 7]) / _beamModel.CriteriaVariables.AllowCantilever_delta_D;
+                AuxAllowC_R = _beamModel.OutputVariables.Deflection[8, 7] / _beamModel.CriteriaVariables.AllowCantilever_delta_C;
             }
             //For LDeflection control>0
             else
