@@ -540,10 +540,9 @@ namespace BeamManager.Services
                 ArialFont = new Font("Microsoft Sans Serif", (float)(11 * 72.0 / currentDPI));
                 ArialBoldFont = new Font("Microsoft Sans Serif", (float)(11 * 72.0 / currentDPI), FontStyle.Bold);
                 ArialItalicFont = new Font("Microsoft Sans Serif", (float)(11 * 72.0 / currentDPI), FontStyle.Italic);
-                // 672 / currentDPI is integer division, so the size truncates. At 96 DPI it gives
-                // 7 points. At 300 DPI it gives 2 points instead of 2.24. A currentDPI of 0
+                // 672 / currentDPI points: 7 at 96 DPI and 2.24 at 300 DPI. A currentDPI of 0
                 // throws.
-                MsSansSerif7b = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
+                MsSansSerif7b = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
 
                 // Shifts the load tables 80 right and 20 up from the page origin. All row y values
                 // below are fixed, 240 to 295, and only the transform advances them.

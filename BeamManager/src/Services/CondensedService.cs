@@ -38,9 +38,8 @@ namespace BeamManager.Services
             Font fontI = new Font("Microsoft Sans Serif", (float)(792.0 / currentDPI), FontStyle.Italic);
             Font fontW = new Font("Wingdings", (float)(792.0 / currentDPI));
             Font fontU = new Font("Microsoft Sans Serif", (float)(792.0 / currentDPI), FontStyle.Underline);
-            // This is int / int division, so the size is a whole number before the cast. At 96
-            // DPI, 672 / 96 gives exactly 7 pt. At 120 DPI it gives 5 pt.
-            Font fontSym = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
+            // At 96 DPI, 672 / 96 gives exactly 7 pt. At 120 DPI it gives 5.6 pt.
+            Font fontSym = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
             var pen = new Pen(Color.Black);
 
             // Translating by (0, 0) leaves the transform unchanged. The real shift for the

@@ -26,10 +26,10 @@ namespace BeamManager.Services
             Pen thickPen = new Pen(Color.Black, 3f);
             Pen bluePen = new Pen(Color.Blue, 3f);
             // The font size in points shrinks as DPI grows, so text keeps roughly the same pixel
-            // height. At 96 DPI these are 7, 8 and 5 points.
-            Font labelFont = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
-            Font titleFont = new Font("Microsoft Sans Serif", (float)(768 / currentDPI));
-            Font smallFont = new Font("Microsoft Sans Serif", (float)(480 / currentDPI));
+            // height. At 96 DPI these are 7, 8 and 5 points, and at 120 DPI 5.6, 6.4 and 4.
+            Font labelFont = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
+            Font titleFont = new Font("Microsoft Sans Serif", (float)(768d / currentDPI));
+            Font smallFont = new Font("Microsoft Sans Serif", (float)(480d / currentDPI));
             StringFormat centerFormat = new StringFormat();
             centerFormat.Alignment = StringAlignment.Center;
             SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);

@@ -17,9 +17,8 @@ namespace SeismicLoadsManager.Services
     public class DetailedService
     {
         /// <summary>
-        /// currentDPI must not be zero. Line 48 divides integers and would throw
-        /// DivideByZeroException. The float divisions in the other font sizes would give infinity,
-        /// and the Font constructor rejects that. The returned Bitmap belongs to the caller, who
+        /// currentDPI must not be zero. The float divisions in the font sizes would give
+        /// infinity, and the Font constructor rejects that. The returned Bitmap belongs to the caller, who
         /// has to dispose it.
         /// </summary>
         public System.Drawing.Image Detailed(SeismicLoadsModel _seismicLoadsModel,
@@ -64,9 +63,8 @@ namespace SeismicLoadsManager.Services
             System.Drawing.Font fontNormal = new System.Drawing.Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI));          //11 points font Normal
             System.Drawing.Font FontBold = new System.Drawing.Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI), FontStyle.Bold); //11 points font Bold
             System.Drawing.Font FontItalic = new System.Drawing.Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI), FontStyle.Italic);//11 points font Italic
-            // 960 / currentDPI is integer division and runs before the cast. At 96 DPI this gives
-            // 10; at 120 DPI it gives 8; at 144 DPI it gives 6, with the remainder dropped.
-            System.Drawing.Font fontTiltle = new System.Drawing.Font("Wingdings", (float)(960 / currentDPI));
+            // 960 / currentDPI gives 10 at 96 DPI, 8 at 120 DPI and 6.67 at 144 DPI.
+            System.Drawing.Font fontTiltle = new System.Drawing.Font("Wingdings", (float)(960d / currentDPI));
             System.Drawing.Font fontUnderline = new System.Drawing.Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI), FontStyle.Underline);
             System.Drawing.Font fontUnderBold = new System.Drawing.Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI), FontStyle.Underline | FontStyle.Bold);
 

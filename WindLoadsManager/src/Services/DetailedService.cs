@@ -44,7 +44,7 @@ namespace WindLoadsManager.Services
             var f1 = new System.Drawing.Font("Microsoft Sans Serif", (float)(11 * 72d / currentDPI));
             var f2 = new System.Drawing.Font("Microsoft Sans Serif", (float)(11 * 72d / currentDPI), System.Drawing.FontStyle.Bold);
             var f3 = new System.Drawing.Font("Microsoft Sans Serif", (float)(11 * 72d / currentDPI), System.Drawing.FontStyle.Italic);
-            var f4 = new System.Drawing.Font("Wingdings", (float)(80 * 12 / currentDPI));
+            var f4 = new System.Drawing.Font("Wingdings", (float)(80 * 12d / currentDPI));
             var f5 = new System.Drawing.Font("Microsoft Sans Serif", (float)(11 * 72d / currentDPI), System.Drawing.FontStyle.Underline);
             var f6 = new System.Drawing.Font("Microsoft Sans Serif", (float)(11 * 72d / currentDPI), System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline);
             var p = new System.Drawing.Pen(System.Drawing.Color.Black);
