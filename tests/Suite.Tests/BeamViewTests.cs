@@ -52,6 +52,16 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ChoosingASpanTheBeamLacksDrawsIt()
+        {
+            // The segment list names all five spans; this beam has one.
+            var view = View(2, new object[] { "Span 1", "Uniform", "D", 1000.0, 0.0, 0.0, 10.0, 1.0 });
+            view.Calculate();
+            view.comboBox_Segment.SelectedIndex = 2;
+            Assert.NotNull(view.Model.GraphImages.GraphImage_BeamElevation);
+        }
+
+        [Fact]
         public void ClearedNumberCellCountsAsZero()
         {
             // A cell typed into and cleared holds "" rather than null.

@@ -14,8 +14,9 @@ namespace BeamManager.Services
             int segment = _beamModel.OutputVariables.SegmentInDiagramsIndex;
             // The beam always fills 620 px, so the pixels per length unit come from the shown
             // segment's length. For example, a length of 12.4 gives 50 px per unit. Segment 0
-            // divides by SpanLength[0] and still draws every span across the same 620 px.
-            double scale = 620d / _beamModel.Geometry.SpanLength[segment];
+            // divides by SpanLength[0] and still draws every span across the same 620 px. The
+            // 0.001 floor keeps a zero length from dividing by zero.
+            double scale = 620d / Math.Max(_beamModel.Geometry.SpanLength[segment], 0.001);
 
             Image image = new Bitmap(690, 145, PixelFormat.Format24bppRgb);
             Graphics graphics = Graphics.FromImage(image);
