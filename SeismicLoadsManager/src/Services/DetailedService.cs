@@ -18,8 +18,8 @@ namespace SeismicLoadsManager.Services
     {
         /// <summary>
         /// currentDPI must not be zero. The float divisions in the font sizes would give
-        /// infinity, and the Font constructor rejects that. The returned Bitmap belongs to the caller, who
-        /// has to dispose it.
+        /// infinity, and the Font constructor rejects that. The returned Bitmap belongs to the
+        /// caller, who has to dispose it.
         /// </summary>
         public System.Drawing.Image Detailed(SeismicLoadsModel _seismicLoadsModel,
                                      int currentDPI)
